@@ -1,0 +1,9 @@
+/// <summary>
+/// NotLoading is 0, so it is the default for any unassigned field.
+/// </summary>
+public enum LoadSceneState
+{
+	NotLoading,
+	Loading,
+	LoadingFinish
+}
