@@ -2,7 +2,6 @@ using UnityEngine;
 using Assets.Script.Common;
 using System.Diagnostics;
 using System.Timers;
-using Tasharen;
 using System;
 using Assets.Script.Common.StateMachine;
 

@@ -1,8 +1,4 @@
 using UnityEngine;
-using com.u3d.bases.loader;
-using com.u3d.bases.debug;
-using com.net.u3d;
-using com.u3d.bases.display.character;
 
 /// <summary>
 /// Plain holder for the password recovery form's widgets, found by path under a fixed UI root.

@@ -1,11 +1,4 @@
 using UnityEngine;
-using com.u3d.bases.loader;
-using proto.Message;
-using com.net.u3d;
-using com.u3d.bases.display.character;
-using com.u3d.bases.display;
-using com.u3d.bases.debug;
-using mobile_freeze_frame;
 
 /// <summary>
 /// Controller for the recovery form; it binds the buttons and checks the input before sending the

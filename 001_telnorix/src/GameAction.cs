@@ -1,6 +1,6 @@
+using telnorix.proto.config;
 using telnorix.proto.msg;
 using ProtoBuf;
-using Assets.Script.Common.UI;
 using UnityEngine;
 
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using telnorix.proto.msg;
-using xc.ut;
 using telnorix.proto.config;
 using Assets.Script.Common;
 

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using telnorix.proto.msg;
 using telnorix.proto.config;
-using Assets.Scripts.Utility;
-using IL;
 using System.Linq;
 
 public partial class GameUIControl : UIBase

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Assets.Script.Common;
 using telnorix.proto.msg;
-using NewResourceSolution;
 
 /// <summary>
 /// Hall-side client logic: sends hall requests through HallNetwork and routes the decoded replies

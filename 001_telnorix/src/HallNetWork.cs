@@ -3,7 +3,6 @@ using Assets.Script.Common;
 using UnityEngine;
 using telnorix.proto.msg;
 using ProtoBuf;
-using NewResourceSolution;
 
 /// <summary>
 /// Wire layer for hall messages. Every request goes out under COMMAND_HALL with the player's
@@ -19,10 +18,10 @@ public class HallNetwork
     #region   在线人数
     public void SendGetOnlineCount()
     {
-        QueryPlayerNumReq req = new QueryPlayerNumReq();
+        QueryPlayerNumRequest req = new QueryPlayerNumRequest();
 
-        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg<QueryPlayerNumReq>((uint)telnorix.proto.msg.Command.COMMAND_HALL,
-(QueryPlayerNumReq)req, (uint)telnorix.proto.msg.SubID.SUB_QUERY_PLAYER_NUM_REQ, Singleton<MainPlayer>.Instance.AccountID);
+        Singleton<NetWorkModule>.Instance.PlatNetWork.SendMsg<QueryPlayerNumRequest>((uint)telnorix.proto.msg.Command.COMMAND_HALL,
+(QueryPlayerNumRequest)req, (uint)telnorix.proto.msg.SubID.SUB_QUERY_PLAYER_NUM_REQ, Singleton<MainPlayer>.Instance.AccountID);
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using Assets.Script.Common;
 using Assets.Script.Common.StateMachine;
 using telnorix.proto.config;
 using telnorix.proto.msg;
-using telnorix.proto.xmlconfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;

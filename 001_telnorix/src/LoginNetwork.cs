@@ -1,6 +1,5 @@
 using Assets.Script.Common;
 using telnorix.proto.msg;
-using LuaInterface;
 using ProtoBuf;
 using System;
 using System.IO;

@@ -1,3 +1,4 @@
+using telnorix.proto.config;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Assets.Script;
 using System;
 using System.Collections;
 using UnityEngine;

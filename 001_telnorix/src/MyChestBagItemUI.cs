@@ -1,14 +1,6 @@
 using UnityEngine;
-using com.u3d.bases.display.character;
-using com.u3d.bases.consts;
-using mada_pb;
-using mobile_freeze_frame;
-using proto.Message;
-using com.u3d.bases.debug;
 using System.Collections.Generic;
 using telnorix.proto.msg;
-using telnorix.proto.pbr;
-using com.u3d.bases.loader;
 
 /// <summary>
 /// Wardrobe slot for one owned outfit in a four-column grid; it shows the icon, remaining time, an

@@ -1,3 +1,4 @@
+using telnorix.proto.config;
 using telnorix.proto.msg;
 using UnityEngine;
 using Assets.Script.Common;

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using mobile_freeze_frame;
-using mada_pb;
-using proto.Message;
 using telnorix.proto.msg;
 
 /// <summary>

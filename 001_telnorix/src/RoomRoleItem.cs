@@ -1,6 +1,4 @@
 using Assets.Script.Common;
-using Logic;
-using Assets.Scripts.Game.Role;
 using UnityEngine;
 
 //用于管理座位上显示的玩家信息（头像昵称战力）

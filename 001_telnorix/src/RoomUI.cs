@@ -1,6 +1,4 @@
 using UnityEngine;
-using Game.Battle;
-using Logic;
 using Assets.Script.Common;
 
 /// <summary>

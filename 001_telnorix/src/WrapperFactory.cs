@@ -1,3 +1,4 @@
+using LitJson;
 /// <summary>
 /// Takes no arguments and returns an IJsonWrapper instance for each call.
 /// </summary>

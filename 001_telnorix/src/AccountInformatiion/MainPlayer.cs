@@ -1,5 +1,5 @@
+global using AccountInformatiion;
 using telnorix.proto.msg;
-using LuaInterface;
 using System.Collections.Generic;
 using UnityEngine;
 using Assets.Script.Common;
