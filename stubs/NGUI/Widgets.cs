@@ -128,4 +128,10 @@ public static class NGUITools
     {
         Object.Destroy(obj);
     }
+
+    /// <summary>No sound device here: nothing is heard.</summary>
+    public static AudioSource PlaySound(AudioClip clip, float volume)
+    {
+        return null;
+    }
 }

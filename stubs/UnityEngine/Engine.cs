@@ -112,6 +112,12 @@ namespace UnityEngine
             return new List<GameObject>(roots);
         }
 
+        /// <summary>The scene's root objects, for the player's commands.</summary>
+        public static GameObject[] RootObjects()
+        {
+            return roots.ToArray();
+        }
+
         internal static void Register(MonoBehaviour mb)
         {
             behaviours.Add(mb);

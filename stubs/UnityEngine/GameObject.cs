@@ -125,6 +125,10 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             Component c = (Component)Activator.CreateInstance(type, true);
+            if (placeholder && !IsEngineType(type))
+            {
+                WireFields(c);
+            }
             Attach(c);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb != null)
@@ -137,6 +141,39 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));
+        }
+
+        /// <summary>
+        /// A component on a blank placeholder gets the references its prefab would have held:
+        /// each empty public engine or NGUI field of the project's own component (a widget, a transform, a GameObject) points at
+        /// a blank child named after the field.
+        /// </summary>
+        private void WireFields(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Component); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if (!IsEngineType(ft) || f.GetValue(c) != null)
+                    {
+                        continue;
+                    }
+                    if (ft == typeof(GameObject))
+                    {
+                        f.SetValue(c, transform.Find(f.Name).gameObject);
+                    }
+                    else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
+                    {
+                        f.SetValue(c, transform.Find(f.Name).gameObject.GetComponent(ft));
+                    }
+                }
+            }
+        }
+
+        private static bool IsEngineType(Type t)
+        {
+            return t.Assembly == typeof(GameObject).Assembly || t.Assembly.GetName().Name == "NGUI";
         }
 
         private Component Lookup(Type type)

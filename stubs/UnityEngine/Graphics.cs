@@ -194,6 +194,10 @@ namespace UnityEngine
     {
     }
 
+    public class AudioSource : Behaviour
+    {
+    }
+
     public struct Ray
     {
         public Vector3 origin;
