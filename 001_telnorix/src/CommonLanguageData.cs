@@ -1,0 +1,8 @@
+/// <summary>
+/// One ready-made chat phrase.
+/// </summary>
+public class CommonLanguageData
+{
+    public int ID;
+    public string CInfo;
+}
