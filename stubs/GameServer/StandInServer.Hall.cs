@@ -5,8 +5,6 @@
 // records, and buying emoticons with diamonds.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Xml;
 using ProtoBuf;
 using telnorix.proto.msg;
 
@@ -135,13 +133,13 @@ namespace GameServer
         private PlayerBuyEmoticonsResp BuyEmoticons(Account account, PlayerBuyEmoticonsReq req)
         {
             PlayerBuyEmoticonsResp resp = new PlayerBuyEmoticonsResp();
-            Dictionary<int, int> prices = EmoticonPrices();
+            Dictionary<int, SmiliesData> prices = Data.Smilies.SmiliesDatas;
             List<int> wanted = new List<int>();
             int cost = 0;
             foreach (int id in req.emoticons)
             {
-                int price;
-                if (!prices.TryGetValue(id, out price))
+                SmiliesData face;
+                if (!prices.TryGetValue(id, out face))
                 {
                     resp.result = 1;
                     return resp;
@@ -149,7 +147,7 @@ namespace GameServer
                 if (!account.Emoticons.Contains(id) && !wanted.Contains(id))
                 {
                     wanted.Add(id);
-                    cost += price;
+                    cost += face.Price;
                 }
             }
             if (cost > account.Diamonds)
@@ -166,12 +164,6 @@ namespace GameServer
                 PushDiamonds(account);
             }
             return resp;
-        }
-
-        private Dictionary<int, int> EmoticonPrices()
-        {
-            // Filled in from the shipped smilies data once it is in Resources/XML.
-            return new Dictionary<int, int>();
         }
 
         #region Operator calls

@@ -101,6 +101,12 @@ namespace GameServer
         private void RoomAction(Account account, RoomAction req)
         {
             Room room = account.Room;
+            if (room == null && req.type == ActionType.AT_CHANGE_ROOM)
+            {
+                // From the hall (ChooseGameTypeModule.EnterRoom): pos is the kind of room.
+                EnterFromHall(account, req);
+                return;
+            }
             if (room == null || room.Started)
             {
                 Refuse(account, req, ActionRefused);
@@ -148,7 +154,7 @@ namespace GameServer
                     uint gameType = room.GameType;
                     LeaveRoom(account, ActionType.AT_CHANGE_ROOM);
                     Room next = EnterRoom(account, gameType, room);
-                    EnteredRoom(account, next);
+                    SendRoommates(next, account);
                     break;
 
                 case ActionType.AT_KICK:
@@ -180,6 +186,25 @@ namespace GameServer
                     Refuse(account, req, ActionRefused);
                     break;
             }
+        }
+
+        /// <summary>
+        /// Enters a room of the kind asked for (an EnterGameData ID), if the account has the
+        /// diamonds that kind needs (else 804).
+        /// </summary>
+        private void EnterFromHall(Account account, RoomAction req)
+        {
+            if (Data.Rooms.GetDate(req.pos) == null)
+            {
+                Refuse(account, req, ActionRefused);
+                return;
+            }
+            if (account.Diamonds < RoomDiamondNeed(req.pos))
+            {
+                Refuse(account, req, NotEnoughDiamonds);
+                return;
+            }
+            SendRoommates(EnterRoom(account, req.pos, null), account);
         }
 
         /// <summary>
@@ -291,16 +316,11 @@ namespace GameServer
             }
         }
 
-        /// <summary>Tells an account of the room it has just been seated in.</summary>
-        private void EnteredRoom(Account account, Room room)
-        {
-            SendRoommates(room, account);
-        }
-
         /// <summary>The diamonds a player needs to start a match of that room type.</summary>
-        private int RoomDiamondNeed(uint gameType)
+        private static int RoomDiamondNeed(uint gameType)
         {
-            return 0;
+            EnterGameData data = Data.Rooms.GetDate(gameType);
+            return data == null ? 0 : data.DiamondLimit;
         }
     }
 }

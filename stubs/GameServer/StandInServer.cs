@@ -49,6 +49,8 @@ namespace GameServer
         /// <summary>Held while a message is handled or an operator call runs: all state is under it.</summary>
         private readonly object _lock = new object();
 
+        private static ShippedData _data;
+
         private TcpListener _loginListener;
         private TcpListener _platformListener;
         private TcpListener _gameListener;
@@ -119,6 +121,19 @@ namespace GameServer
             foreach (Connection c in open)
             {
                 c.Close();
+            }
+        }
+
+        /// <summary>The shipped game data, read on first use.</summary>
+        private static ShippedData Data
+        {
+            get
+            {
+                if (_data == null)
+                {
+                    _data = new ShippedData();
+                }
+                return _data;
             }
         }
 
