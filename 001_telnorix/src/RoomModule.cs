@@ -138,12 +138,12 @@ public class RoomModule : Singleton<RoomModule>
             RoleMessage.Clear();
         }
         RoleMessage.Add(current.info); 
+        if (MainPlayer.Instance.RoomPosMessage.Count == 0)
+            MainPlayer.Instance.RoomPosMessage.AddRange(new int[] { 1, 1, 1, 1 });
         InitRoleMessage(RoleMessage);
 
-        if (!RoomAllRoleMessage.Contains(current.info))
-        {
-            RoomAllRoleMessage.Add(current.info);
-        }
+        RoomAllRoleMessage.RemoveAll(r => r.accid == current.info.accid);
+        RoomAllRoleMessage.Add(current.info);
     }
 
     /// <summary>
