@@ -156,8 +156,8 @@ public class RoomUIControl : UIBase
     }
 
     /// <summary>
-    /// The host's button starts the match, usable once RoomModule allows a start; a guest's button
-    /// readies or cancels.
+    /// The host's button starts the match (RoomModule.Roomaction sends it only once a start is
+    /// allowed); a guest's button readies or cancels.
     /// </summary>
     public void ChangeEnterBtn()
     {
@@ -168,12 +168,10 @@ public class RoomUIControl : UIBase
         if (Singleton<MainPlayer>.Instance.IsRoomMaster)
         {
             _ui.BtnEnterName.text = "Mulai";
-            CommonFunction.SetBtnEnabled(_ui.BtnEnter, Singleton<RoomModule>.Instance.Canstar);
         }
         else
         {
             _ui.BtnEnterName.text = Singleton<MainPlayer>.Instance.is_ready ? "Batal" : "Siap";
-            CommonFunction.SetBtnEnabled(_ui.BtnEnter, true);
         }
     }
 
