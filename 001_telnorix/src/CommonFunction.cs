@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public static class CommonFunction
 {
-    public static void DebugLog(string message, LogType type)
+    public static void DebugLog(object message, LogType type = LogType.Log)
     {
         switch (type)
         {

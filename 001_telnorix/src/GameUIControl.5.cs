@@ -353,7 +353,7 @@ public partial class GameUIControl : UIBase
         }
 
         // Code 4 is the step sent when the loan is declined. The other codes used in this file are
-        // 1 for selling land, 2 for a loan and 3 for immediate bankruptcy.
+        // 1 for a loan, 2 for selling land and 3 for immediate bankruptcy.
         Singleton<GameModule>.Instance.GNetWork.SendPlayerStepsToCashStrapped((uint)4);
         CloseLoanRoot();
     }
@@ -561,7 +561,7 @@ public partial class GameUIControl : UIBase
         if (_ui._bankruptLoan.value)
         {
             CloseBankruptTips();
-            Singleton<GameModule>.Instance.GNetWork.SendPlayerStepsToCashStrapped((uint)2);
+            Singleton<GameModule>.Instance.GNetWork.SendPlayerStepsToCashStrapped((uint)1);
         }
         //出售土地
         if (_ui._bankruptSellLand.value)
@@ -572,7 +572,7 @@ public partial class GameUIControl : UIBase
             _ui._bankruptSellLandRemainMoney.text = _ui._bankruptRemainMoney.text;
             _ui.NormalBankruptLabel.SetActive(false);
             _ui.SellLandBankruptLabel.SetActive(true);
-            Singleton<GameModule>.Instance.GNetWork.SendPlayerStepsToCashStrapped((uint)1);
+            Singleton<GameModule>.Instance.GNetWork.SendPlayerStepsToCashStrapped((uint)2);
         }
         //立即破产
         if (_ui._bankruptImmediate.value)
@@ -819,9 +819,8 @@ public partial class GameUIControl : UIBase
         }
         if (FunctionName.Contains("UpdateTime"))
         {
-            // This was registered with AddUpdator but is removed through RemoveTimer, and the name
-            // stays in FunctionName, so a later show will not add it again.
-            Scheduler.Instance.RemoveTimer(UpdateTime);
+            Scheduler.Instance.RemoveUpdator(UpdateTime);
+            FunctionName.Remove("UpdateTime");
         }
     }
 

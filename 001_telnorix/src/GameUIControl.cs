@@ -151,7 +151,7 @@ public partial class GameUIControl : UIBase
         _ui._chanceExchangeCancel.gameObject.AddComponent<UIEventListener>().onClick = CancelExchangeCity;
         _ui._chanceEarthquakeCancel.gameObject.AddComponent<UIEventListener>().onClick = CancelEarthQuake;
         _ui._chanceRootCancel.gameObject.AddComponent<UIEventListener>().onClick = CancelRoot;
-        _ui._chanceRootCancel.gameObject.AddComponent<UIEventListener>().onClick = CancelRob;
+        _ui._chanceRobCancel.gameObject.AddComponent<UIEventListener>().onClick = CancelRob;
 
         _ui._bankruptQuitGameButton.gameObject.AddComponent<UIEventListener>().onClick = SureToQuitGame;
         _ui._bankruptQuitGameButton2.gameObject.AddComponent<UIEventListener>().onClick = SureToQuitGame;

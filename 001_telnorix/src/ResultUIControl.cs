@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class ResultUIControl : UIBase {
    
-    public ResultUIControl _ui;
+    public ResultUI _ui;
 
     public override void Initialize()
     {
-        if (_ui == null) _ui = new ResultUIControl();
+        if (_ui == null) _ui = new ResultUI();
         _ui.Initialize();
 
     }

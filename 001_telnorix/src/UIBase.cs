@@ -21,6 +21,12 @@ public class UIBase
     {
     }
 
+    /// <summary>Removes a scene object, as the screens' Unity base class did.</summary>
+    public static void Destroy(Object obj)
+    {
+        Object.Destroy(obj);
+    }
+
     /// <summary>Closes this screen; the arguments let it serve as a tap handler.</summary>
     public void Close(GameObject go = null, object param = null)
     {
