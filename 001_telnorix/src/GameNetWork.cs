@@ -457,7 +457,14 @@ public class GameNetWork
         switch (opt.opt)
         {
             case PromptPlayerOpt.PromptOpt.PREEMPT_LAND:
-                if (isLocal) GameUI.ForceOccupy(opt); else GameUI.ShowPlayerTips(opt.player_id, "mengambil alih kota");
+                if (isLocal)
+                {
+                    GameUI.ForceOccupy(opt);
+                }
+                else
+                {
+                    GameUI.ShowPlayerTips(opt.player_id, "mengambil alih kota");
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.USE_CARD:
                 Game.ShowMyChanceCardTip(opt);
@@ -483,7 +490,14 @@ public class GameNetWork
                 }
                 break;
             case PromptPlayerOpt.PromptOpt.BUY_PARK:
-                if (isLocal) GameUI.ShowParkTips(opt); else GameUI.ShowPlayerTips(opt.player_id, "membeli taman");
+                if (isLocal)
+                {
+                    GameUI.ShowParkTips(opt);
+                }
+                else
+                {
+                    GameUI.ShowPlayerTips(opt.player_id, "membeli taman");
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.PAY_TOLL:
                 GameUI.ShowPlayerPayMoneyTips(opt.player_id, "tol", opt.strike_cash);
@@ -492,7 +506,14 @@ public class GameNetWork
                 (map.StartCeil.Action as StartAction).WentInStart(opt);
                 break;
             case PromptPlayerOpt.PromptOpt.PASS_START:
-                if (isLocal) (map.StartCeil.Action as StartAction).OnSaveDrawMoneyInfo(opt); else Game.OnShowOtherPlayerDrawTips(opt.player_id);
+                if (isLocal)
+                {
+                    (map.StartCeil.Action as StartAction).OnSaveDrawMoneyInfo(opt);
+                }
+                else
+                {
+                    Game.OnShowOtherPlayerDrawTips(opt.player_id);
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.PAY_TAX:
                 (map.RevenueCeil.Action as RevenueAction).WentInRevenue(opt);
@@ -505,19 +526,34 @@ public class GameNetWork
                 }
                 break;
             case PromptPlayerOpt.PromptOpt.EXCHANGE_CITY:
-                if (isLocal) GameUI.ShowExchangeCityTips();
+                if (isLocal)
+                {
+                    GameUI.ShowExchangeCityTips();
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.AUCTION:
-                if (isLocal) GameUI.ShowAuctionTips();
+                if (isLocal)
+                {
+                    GameUI.ShowAuctionTips();
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.EARTHQUAKE:
-                if (isLocal) GameUI.ShowEarthQuakeTips();
+                if (isLocal)
+                {
+                    GameUI.ShowEarthQuakeTips();
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.POWER_OUTAGES:
-                if (isLocal) GameUI.ShowPoweroutagesTips();
+                if (isLocal)
+                {
+                    GameUI.ShowPoweroutagesTips();
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.SANDSTORM:
-                if (isLocal) GameUI.ShowSandStormTips();
+                if (isLocal)
+                {
+                    GameUI.ShowSandStormTips();
+                }
                 break;
             case PromptPlayerOpt.PromptOpt.DONATION_CITY:
                 (map.ChanceCeil.Action as ChanceAction).OnDonateCity(opt);
@@ -782,10 +818,20 @@ public class GameNetWork
                 GameUI.ShowExchangeEff(step.payee, step.accid, step.exchanged_land_id, (int)step.land_id);
                 break;
             case GameStepRecord.GameStepType.GST_WITHDRAW:
-                if (isLocal) Game.OnCloseStartDrawMoney(); else Game.OnShowOtherPlayerDrawTips(step.accid);
+                if (isLocal)
+                {
+                    Game.OnCloseStartDrawMoney();
+                }
+                else
+                {
+                    Game.OnShowOtherPlayerDrawTips(step.accid);
+                }
                 break;
             case GameStepRecord.GameStepType.GST_CANCEL_WITHDRAW:
-                if (isLocal) Game.OnCloseStartDrawMoney();
+                if (isLocal)
+                {
+                    Game.OnCloseStartDrawMoney();
+                }
                 break;
             case GameStepRecord.GameStepType.GST_BANKRUPT:
                 PlayerController player = Game.GGameRule.GetPlayerByID(step.accid);

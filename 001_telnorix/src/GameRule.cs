@@ -256,11 +256,25 @@ public class GameRule
         }
         if (city != null)
         {
-            if (picked) city.ShowSellLandTips(); else city.CloseSellLandTips();
+            if (picked)
+            {
+                city.ShowSellLandTips();
+            }
+            else
+            {
+                city.CloseSellLandTips();
+            }
         }
         if (park != null)
         {
-            if (picked) park.ShowSellLandTips(); else park.CloseSellLandTips();
+            if (picked)
+            {
+                park.ShowSellLandTips();
+            }
+            else
+            {
+                park.CloseSellLandTips();
+            }
         }
         Singleton<UISystem>.Instance.GameUI.WeatherEnoughToSell(GetSellValue(ActivePlayer.BankruptLands) >= ActivePlayer.BankRuptLackMoney);
     }
