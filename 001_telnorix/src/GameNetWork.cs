@@ -346,12 +346,10 @@ public class GameNetWork
         player.GamePlayerData.AddTurn();
         player.Dice.HaveRoll = false;
         Game.OnCloseStartDrawMoney();
-        GameUI.UpdateGameUI();
         GameUI.ShowActivePlayer();
         GameUI.ShowPlayerTurn(player.GamePlayerData.GameUIPosition);
         GameUI.ShowPlayerCountDown(notice.player_id, notice.count_down);
         GameUI.ShowTimeBoard();
-        GameUI.RefreshTimeBoard(notice.remain_time, GameRule.TotalRound - notice.bout);
         if (Game.ShowActivePlayerCurrPos != null)
         {
             Game.ShowActivePlayerCurrPos(notice.player_id);
@@ -359,7 +357,10 @@ public class GameNetWork
         if (rule.IsLocalPlayer(notice.player_id) && !player.IsInPrison && !Game.AirportPlayers.Contains(player))
         {
             GameUI.ShowRollUI();
-            Game.GMap.ShowStepTips(player.CurrentPos);
+            if (Game.GMap.GetCeil(player.CurrentPos) != null)
+            {
+                Game.GMap.ShowStepTips(player.CurrentPos);
+            }
         }
     }
 
@@ -405,7 +406,8 @@ public class GameNetWork
 
     /// <summary>
     /// A walk or a roll-on goes square by square; a flight, an event or a sending to prison puts
-    /// the piece there at once.
+    /// the piece there at once. The local player's client tells the server when the piece is
+    /// there (PLAYER_MOVE_TO_DEST).
     /// </summary>
     public void OnNotifyPlayerMoveTo(uint type, MemoryStream msg, uint accountid, uint length)
     {
@@ -419,7 +421,17 @@ public class GameNetWork
         {
             Game.ShowActivePlayerTarPos(notice.land_id, notice.player_id);
         }
-        if (notice.type == NotifyPlayerMoveTo.MoveType.NORAMAL || notice.type == NotifyPlayerMoveTo.MoveType.CONTINUE_MOVE)
+        if (Game.GMap.GetCeil(notice.land_id) == null)
+        {
+            // No squares in the scene to walk on: the piece is there at once.
+            player.GamePlayerData.TargetPos = notice.land_id;
+            player.CurrentPos = notice.land_id;
+            if (Game.GGameRule.IsLocalPlayer(notice.player_id))
+            {
+                SendPlayerMoveToDest(notice.player_id);
+            }
+        }
+        else if (notice.type == NotifyPlayerMoveTo.MoveType.NORAMAL || notice.type == NotifyPlayerMoveTo.MoveType.CONTINUE_MOVE)
         {
             player.MoveToTarget(notice.land_id);
         }
