@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class MainPlayerMessageUI
+public class RoleMessageUI
 {
     public GameObject _uiRoot;
     public GameObject Diamond;
@@ -14,7 +14,7 @@ public class MainPlayerMessageUI
 
     public UIButton Btn_Recharge;
     public UIButton Btn_Enchashment;
-    public static string UIName { get { return typeof(MainPlayerMessageUI).Name; } }
+    public static string UIName { get { return typeof(RoleMessageUI).Name; } }
     public void Initialize()
     {
         // An absolute scene path. Each FindChild below needs the exact child names, or the

@@ -6,10 +6,10 @@ using System;
 /// </summary>
 public class MainPlayerMessageUIControl : UIBase
 {
-    public MainPlayerMessageUI _ui;
+    public RoleMessageUI _ui;
     public override void Initialize()
     {
-        if (_ui == null) _ui = new MainPlayerMessageUI() ;
+        if (_ui == null) _ui = new RoleMessageUI() ;
         _ui.Initialize();
         ShowRoleMessageUI();
         // Existing announcement items are cleared before re-initialising, so reopening does not

@@ -133,6 +133,12 @@ public class RoomModule : Singleton<RoomModule>
     /// <param name="current"></param>
     public void RoommateInfoNotify(RoommateInfoNotify current)
     {
+        // The notices answering ChooseGameTypeModule.EnterRoom show the room: its state opens the
+        // room screen before the roster below fills it.
+        if (MonoSingleton<Boot>.Instance.StateMachine.CurrentState() != MonoSingleton<Boot>.Instance.GetFSM().FindState(RoomState.StateName))
+        {
+            MonoSingleton<Boot>.Instance.StateMachine.ChangeState(RoomState.StateName);
+        }
         if (RoleMessage.Count > 0)
         {
             RoleMessage.Clear();

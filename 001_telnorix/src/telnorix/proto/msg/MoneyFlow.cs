@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace telnorix.proto.msg
 {
     /// <summary>
-    /// One deposit (FLOW_IN) or withdrawal (FLOW_OUT). status 0 is pending, 1 succeeded, 2 failed.
+    /// One deposit (FLOW_IN) or withdrawal (FLOW_OUT). status 0 is pending, 1 succeeded, 2 failed;
+    /// time is when it was asked for, deal_time when it was settled.
     /// </summary>
     [Serializable, ProtoContract(Name = @"MoneyFlow")]
     public class MoneyFlow : IExtensible
@@ -115,6 +116,24 @@ namespace telnorix.proto.msg
         {
             get { return _remark; }
             set { _remark = value; }
+        }
+
+        private string _time = "";
+        [ProtoMember(13, IsRequired = false, Name = @"time", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string time
+        {
+            get { return _time; }
+            set { _time = value; }
+        }
+
+        private string _deal_time = "";
+        [ProtoMember(14, IsRequired = false, Name = @"deal_time", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string deal_time
+        {
+            get { return _deal_time; }
+            set { _deal_time = value; }
         }
 
         private IExtension extensionObject;
