@@ -41,9 +41,9 @@ public class ChatUIControl : UIBase
     public ulong Deleteindex;
 
     /// <summary>
-    /// The emoticons put into the input line, code to emoticon id.
+    /// The codes of the emoticons put into the input line; each counts as one character.
     /// </summary>
-    public Dictionary<string, int> InputExpressions = new Dictionary<string, int>();
+    private HashSet<string> _inputExpressions = new HashSet<string>();
 
     private GameObject _msgItemPre;
     private GameObject _customItemPre;
@@ -127,7 +127,7 @@ public class ChatUIControl : UIBase
     /// <summary>
     /// Rebuilds the player's phrases: one item per phrase, then the "add" slot (key 0).
     /// </summary>
-    public void UpdateCustomItems()
+    private void UpdateCustomItems()
     {
         if (_customItemPre == null)
         {
@@ -200,7 +200,7 @@ public class ChatUIControl : UIBase
     /// </summary>
     public void AddExpression(int id, string code)
     {
-        InputExpressions[code] = id;
+        _inputExpressions.Add(code);
     }
 
     private void OnClose(GameObject go)
@@ -211,8 +211,24 @@ public class ChatUIControl : UIBase
     private void OnClean(GameObject go)
     {
         InputText = string.Empty;
-        InputExpressions.Clear();
+        _inputExpressions.Clear();
         SetInputLabel();
+    }
+
+    /// <summary>
+    /// The length of a line as the send limit counts it: an emoticon code is one character.
+    /// </summary>
+    private int GetSendLength(string text)
+    {
+        int length = text.Length;
+        foreach (string code in _inputExpressions)
+        {
+            for (int pos = text.IndexOf(code); pos >= 0; pos = text.IndexOf(code, pos + code.Length))
+            {
+                length -= code.Length - 1;
+            }
+        }
+        return length;
     }
 
     /// <summary>
@@ -227,7 +243,7 @@ public class ChatUIControl : UIBase
             MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.SENDCHATMSGISNULL);
             return;
         }
-        if (text.Length > SendMaxLength)
+        if (GetSendLength(text) > SendMaxLength)
         {
             MonoSingleton<HintManager>.Instance.AddHintStr(ConstString.TOOMANYWORDS);
             return;
