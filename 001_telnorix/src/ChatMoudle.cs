@@ -26,7 +26,7 @@ public class ChatMoudle : Singleton<ChatMoudle>
     /// </summary>
     public List<ChatMessage> MsgList = new List<ChatMessage>();
 
-    public Dictionary<ulong, CommonLanguageData> CustomItems = new Dictionary<ulong, CommonLanguageData>();
+    public SortedDictionary<ulong, CommonLanguageData> CustomItems = new SortedDictionary<ulong, CommonLanguageData>();
 
     private ulong _nextCustomIndex = 1;
 
