@@ -142,22 +142,6 @@ public class FashionModule : Singleton<FashionModule>
     }
 
     /// <summary>
-    /// What the outfits of a list cost in one currency.
-    /// </summary>
-    public int GetBuyTotal(List<ShopAvatar> list, ShopAvatar.Paystyle style)
-    {
-        int total = 0;
-        for (int i = 0; i < list.Count; i++)
-        {
-            if (list[i].paystyle == style)
-            {
-                total += list[i].Price;
-            }
-        }
-        return total;
-    }
-
-    /// <summary>
     /// Puts the outfit at index of a tab's list (type as GetShopList) on the buy list when it is
     /// chosen, takes it off when not, and redraws the buy list; a row is named by its ShopGridID.
     /// </summary>

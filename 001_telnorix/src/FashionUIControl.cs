@@ -122,7 +122,7 @@ public class FashionUIControl : UIBase
             return;
         }
         _ui.BuyCountLabel.text = string.Format(ConstString.BUYAVATARCOUNT, list.Count);
-        _ui.GoldTotalLabel.text = Singleton<FashionModule>.Instance.GetBuyTotal(list, ShopAvatar.Paystyle.Gold).ToString("n0");
-        _ui.DiamondTotalLabel.text = Singleton<FashionModule>.Instance.GetBuyTotal(list, ShopAvatar.Paystyle.Diamond).ToString("n0");
+        _ui.GoldTotalLabel.text = ShopAvatar.GetBuyTotal(list, ShopAvatar.Paystyle.Gold).ToString("n0");
+        _ui.DiamondTotalLabel.text = ShopAvatar.GetBuyTotal(list, ShopAvatar.Paystyle.Diamond).ToString("n0");
     }
 }

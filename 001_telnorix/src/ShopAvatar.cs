@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// One outfit on sale in the wardrobe's shop tabs, with the marks the shop tiles show: chosen to
 /// try on and buy, new.
@@ -33,4 +35,20 @@ public class ShopAvatar
     public int _time;
     public bool IsNewproduct;
     public bool IsChoose;
+
+    /// <summary>
+    /// What the outfits of a list cost in one currency.
+    /// </summary>
+    public static int GetBuyTotal(List<ShopAvatar> list, Paystyle style)
+    {
+        int total = 0;
+        for (int i = 0; i < list.Count; i++)
+        {
+            if (list[i].paystyle == style)
+            {
+                total += list[i].Price;
+            }
+        }
+        return total;
+    }
 }
