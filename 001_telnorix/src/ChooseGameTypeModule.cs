@@ -28,8 +28,8 @@ public class ChooseGameTypeModule : Singleton<ChooseGameTypeModule>
     /// Asks for a place in a room of the kind chosen (an EnterGameData ID), sent as a room change
     /// with the kind in pos: the server seats the player in a room of that kind.
     /// </summary>
-    public void EnterRoom(int id)
+    public void EnterRoom(uint id)
     {
-        Singleton<RoomModule>.Instance.Roomnetwork.RoomActionquest(ActionType.AT_CHANGE_ROOM, id);
+        Singleton<RoomModule>.Instance.Roomnetwork.RoomActionquest(ActionType.AT_CHANGE_ROOM, (int)id);
     }
 }
