@@ -21,12 +21,13 @@ public class ChatUIControl : UIBase
     public ChatUI _ui;
 
     /// <summary>
-    /// Every custom phrase item subscribes; raised when the player's phrases change.
+    /// Every custom phrase item subscribes with its redraw; the items are made again when the
+    /// player's phrases change.
     /// </summary>
     public UpdateItems UpdateCustomsContents;
 
     /// <summary>
-    /// Every common phrase item subscribes; raised when the common phrases are built.
+    /// Every common phrase item subscribes with its redraw.
     /// </summary>
     public UpdateItems AddCommon;
 
@@ -95,6 +96,8 @@ public class ChatUIControl : UIBase
     /// </summary>
     private void BuildCommonLanguageItems()
     {
+        // Items of an earlier screen object are gone, and so are their subscriptions.
+        AddCommon = null;
         GameObject pre = ResourceLoadManager.Instance.LoadPrefab(GlobalConst.DIR_UI_COMMONLAGEITEM);
         for (int id = 1; MonoSingleton<Boot>.Instance.CommonLanguageConfigDate.GetCommomDate(id) != null; id++)
         {
@@ -103,10 +106,6 @@ public class ChatUIControl : UIBase
             go.GetComponent<CommonLanguageItemUI>().index = id;
         }
         _ui.CommonLanguageItemsGirl.Reposition();
-        if (AddCommon != null)
-        {
-            AddCommon();
-        }
     }
 
     /// <summary>
