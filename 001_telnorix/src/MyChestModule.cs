@@ -29,11 +29,13 @@ public class MyChestModule : Singleton<MyChestModule>
 
     /// <summary>
     /// Fills the chest from the player's outfits, in the player's order (defaults last), and the
-    /// worn list from those worn.
+    /// worn list from those worn, which are also what the wardrobe's model wears.
     /// </summary>
     public void ReadMyChestData()
     {
         ClearMyChestAllList();
+        Singleton<FashionModule>.Instance.EquipmentAvatar.Clear();
+        Singleton<FashionModule>.Instance.AvatarPart.Clear();
         List<Item> items = Singleton<MainPlayer>.Instance.MyAvtar;
         for (int i = 0; i < items.Count; i++)
         {
@@ -49,6 +51,8 @@ public class MyChestModule : Singleton<MyChestModule>
             if (avatar.IsEquipOn == 1)
             {
                 EquipOnList.Add(avatar);
+                Singleton<FashionModule>.Instance.EquipmentAvatar.Add((int)avatar.AvatarID);
+                Singleton<FashionModule>.Instance.AvatarPart.Add(avatar.Part);
             }
         }
         if (UpdateItemUI != null)
