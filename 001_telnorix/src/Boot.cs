@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Timers;
 using System;
 using Assets.Script.Common.StateMachine;
+using telnorix.proto.msg;
 
 /// <summary>
 /// Root object. It survives scene loads, owns the configs and the state machine, ticks the
