@@ -133,17 +133,23 @@ public class RoomModule : Singleton<RoomModule>
     /// <param name="current"></param>
     public void RoommateInfoNotify(RoommateInfoNotify current)
     {
+        // The notices answering ChooseGameTypeModule.EnterRoom show the room: its state opens the
+        // room screen before the roster below fills it.
+        if (MonoSingleton<Boot>.Instance.StateMachine.CurrentState() != MonoSingleton<Boot>.Instance.GetFSM().FindState(RoomState.StateName))
+        {
+            MonoSingleton<Boot>.Instance.StateMachine.ChangeState(RoomState.StateName);
+        }
         if (RoleMessage.Count > 0)
         {
             RoleMessage.Clear();
         }
         RoleMessage.Add(current.info); 
+        if (MainPlayer.Instance.RoomPosMessage.Count == 0)
+            MainPlayer.Instance.RoomPosMessage.AddRange(new int[] { 1, 1, 1, 1 });
         InitRoleMessage(RoleMessage);
 
-        if (!RoomAllRoleMessage.Contains(current.info))
-        {
-            RoomAllRoleMessage.Add(current.info);
-        }
+        RoomAllRoleMessage.RemoveAll(r => r.accid == current.info.accid);
+        RoomAllRoleMessage.Add(current.info);
     }
 
     /// <summary>
