@@ -33,6 +33,9 @@ namespace GameServer
         public Room Room;
         public uint Seat;
 
+        /// <summary>The match it plays, once its room has started.</summary>
+        public Match Match;
+
         public string Name
         {
             get { return Info.accname; }

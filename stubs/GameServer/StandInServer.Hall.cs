@@ -121,6 +121,7 @@ namespace GameServer
             kept.accid = account.Id;
             kept.accname = account.Name;
             kept.status = 0;
+            kept.time = Now();
             account.MoneyFlows.Add(kept);
             resp.result = 0;
             return resp;
@@ -166,6 +167,12 @@ namespace GameServer
             return resp;
         }
 
+        /// <summary>The time a record shows.</summary>
+        private static string Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+        }
+
         #region Operator calls
 
         /// <summary>
@@ -189,6 +196,7 @@ namespace GameServer
                     success = false;
                 }
                 flow.status = success ? 1 : 2;
+                flow.deal_time = Now();
                 if (account.Platform != null)
                 {
                     account.Platform.Send(Hall, (uint)SubID.SUB_MONEY_FLOW_NOTIFY, account.Id, flow);

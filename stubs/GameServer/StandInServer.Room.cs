@@ -85,17 +85,23 @@ namespace GameServer
 
         private RoommateInfoNotify RoommateOf(Account account)
         {
+            RoommateInfoNotify notify = new RoommateInfoNotify();
+            notify.info = MemberInfo(account, account.Seat, account.Room.Host == account, account.Room.Ready.Contains(account));
+            return notify;
+        }
+
+        /// <summary>A player as the others in its room and match see it.</summary>
+        private static CharInfoForOthers MemberInfo(Account account, uint seat, bool host, bool ready)
+        {
             CharInfoForOthers info = new CharInfoForOthers();
             info.accid = account.Id;
             info.charname = account.CharName;
             info.gender = account.Gender;
-            info.room_pos = account.Seat;
-            info.is_room_master = account.Room.Host == account ? 1u : 0u;
-            info.is_room_ready = account.Room.Ready.Contains(account) ? 1u : 0u;
+            info.room_pos = seat;
+            info.is_room_master = host ? 1u : 0u;
+            info.is_room_ready = ready ? 1u : 0u;
             info.avatar = WardrobeOf(account);
-            RoommateInfoNotify notify = new RoommateInfoNotify();
-            notify.info = info;
-            return notify;
+            return info;
         }
 
         private void RoomAction(Account account, RoomAction req)
@@ -248,7 +254,7 @@ namespace GameServer
         private void LeaveRoom(Account account, ActionType type)
         {
             Room room = account.Room;
-            if (room == null || room.Started)
+            if (room == null)
             {
                 return;
             }

@@ -54,7 +54,7 @@ namespace GameServer
         private TcpListener _loginListener;
         private TcpListener _platformListener;
         private TcpListener _gameListener;
-        private HttpListener _http;
+        private TcpListener _httpListener;
         private Timer _heartbeatTimer;
         private bool _heartbeats = true;
         private volatile bool _stopped;
@@ -78,14 +78,11 @@ namespace GameServer
         public void Start()
         {
             _stopped = false;
-            _loginListener = Listen(LoginPort, ServerKind.Login);
-            _platformListener = Listen(PlatformPort, ServerKind.Platform);
-            _gameListener = Listen(GamePort, ServerKind.Game);
+            _loginListener = Listen(LoginPort, client => Serve(client, ServerKind.Login));
+            _platformListener = Listen(PlatformPort, client => Serve(client, ServerKind.Platform));
+            _gameListener = Listen(GamePort, client => Serve(client, ServerKind.Game));
 
-            _http = new HttpListener();
-            _http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
-            _http.Start();
-            StartThread(ServeHttp);
+            _httpListener = Listen(HttpPort, ServeHttp);
 
             _heartbeatTimer = new Timer(SendHeartbeats, null, HeartbeatInterval, HeartbeatInterval);
         }
@@ -101,17 +98,7 @@ namespace GameServer
             StopListener(_loginListener);
             StopListener(_platformListener);
             StopListener(_gameListener);
-            if (_http != null)
-            {
-                try
-                {
-                    _http.Close();
-                }
-                catch (Exception)
-                {
-                }
-                _http = null;
-            }
+            StopListener(_httpListener);
             List<Connection> open;
             lock (_lock)
             {
@@ -169,12 +156,13 @@ namespace GameServer
 
         #region Connections
 
-        private TcpListener Listen(int port, ServerKind kind)
+        /// <summary>Listens on 127.0.0.1 at the port; each client accepted is served on its own thread.</summary>
+        private TcpListener Listen(int port, Action<TcpClient> serve)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
-            StartThread(() => Accept(listener, kind));
+            StartThread(() => Accept(listener, serve));
             return listener;
         }
 
@@ -193,7 +181,7 @@ namespace GameServer
             thread.Start();
         }
 
-        private void Accept(TcpListener listener, ServerKind kind)
+        private void Accept(TcpListener listener, Action<TcpClient> serve)
         {
             while (!_stopped)
             {
@@ -206,22 +194,22 @@ namespace GameServer
                 {
                     return;
                 }
-                Connection c = new Connection(kind, client);
-                lock (_lock)
-                {
-                    if (_stopped)
-                    {
-                        c.Close();
-                        return;
-                    }
-                    _connections.Add(c);
-                }
-                StartThread(() => Serve(c));
+                StartThread(() => serve(client));
             }
         }
 
-        private void Serve(Connection c)
+        private void Serve(TcpClient client, ServerKind kind)
         {
+            Connection c = new Connection(kind, client);
+            lock (_lock)
+            {
+                if (_stopped)
+                {
+                    c.Close();
+                    return;
+                }
+                _connections.Add(c);
+            }
             uint type, id, accountId;
             byte[] body;
             while (!_stopped && c.ReadFrame(out type, out id, out accountId, out body))
@@ -346,32 +334,28 @@ namespace GameServer
 
         #region The announcement page
 
-        private void ServeHttp()
+        /// <summary>Answers one HTTP request, whatever its path, with the announcement as its body.</summary>
+        private void ServeHttp(TcpClient client)
         {
-            HttpListener http = _http;
-            while (!_stopped)
+            try
             {
-                HttpListenerContext context;
-                try
+                using (client)
                 {
-                    context = http.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                try
-                {
+                    NetworkStream stream = client.GetStream();
+                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    string line;
+                    while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+                    {
+                    }
                     byte[] body = Encoding.UTF8.GetBytes(Announcement ?? string.Empty);
-                    context.Response.StatusCode = 200;
-                    context.Response.ContentType = "text/plain; charset=utf-8";
-                    context.Response.ContentLength64 = body.Length;
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
+                    byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: "
+                        + body.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(body, 0, body.Length);
                 }
-                catch (Exception)
-                {
-                }
+            }
+            catch (Exception)
+            {
             }
         }
 
