@@ -37,6 +37,9 @@ namespace GameServer
         /// </summary>
         public string Announcement = string.Empty;
 
+        /// <summary>The version the asset server's version list names; above the client's, the client offers an update.</summary>
+        public int AssetsVersion = GlobalConst.VERSION_NUMBER;
+
         /// <summary>How often the platform server sends each entered client a heartbeat.</summary>
         public TimeSpan HeartbeatInterval = TimeSpan.FromSeconds(3);
 
@@ -332,9 +335,12 @@ namespace GameServer
 
         #endregion
 
-        #region The announcement page
+        #region The web pages: the announcement and the version list
 
-        /// <summary>Answers one HTTP request, whatever its path, with the announcement as its body.</summary>
+        /// <summary>
+        /// Answers one HTTP request: the asset server's version list (UpdateVersionManager reads
+        /// it) for its path, the announcement for any other.
+        /// </summary>
         private void ServeHttp(TcpClient client)
         {
             try
@@ -343,11 +349,17 @@ namespace GameServer
                 {
                     NetworkStream stream = client.GetStream();
                     StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    string request = reader.ReadLine() ?? string.Empty;
                     string line;
                     while (!string.IsNullOrEmpty(line = reader.ReadLine()))
                     {
                     }
-                    byte[] body = Encoding.UTF8.GetBytes(Announcement ?? string.Empty);
+                    string[] parts = request.Split(' ');
+                    string path = parts.Length > 1 ? parts[1] : string.Empty;
+                    string text = path.EndsWith("/" + GlobalConst.ASSETSLISTNAME)
+                        ? "<AssetsList><Version>" + AssetsVersion + "</Version><DownLoadUrl></DownLoadUrl></AssetsList>"
+                        : Announcement ?? string.Empty;
+                    byte[] body = Encoding.UTF8.GetBytes(text);
                     byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: "
                         + body.Length + "\r\nConnection: close\r\n\r\n");
                     stream.Write(head, 0, head.Length);
