@@ -31,5 +31,7 @@ public class ServerDataConfig
             }
             LogInServerDatas.Add(data);
         }
+        // The network connects to the servers of this list.
+        NetWorkModule.mLoginServerData = LogInServerDatas;
     }
 }

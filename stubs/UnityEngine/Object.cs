@@ -139,7 +139,9 @@ namespace UnityEngine
             GameObject go = original as GameObject;
             if (go != null)
             {
-                return Clone(go, null);
+                GameObject copy = Clone(go, null);
+                copy.name = go.name + "(Clone)";
+                return copy;
             }
             Component c = original as Component;
             if (c != null)

@@ -1,3 +1,4 @@
+using AccountInformatiion;
 using System.Collections.Generic;
 using Assets.Script.Common;
 using telnorix.proto.msg;
@@ -14,11 +15,12 @@ public class MatchRulesTests : System.IDisposable
     private const uint Local = 101;
     private const uint Other = 202;
 
-    private readonly GameModule _game = Singleton<GameModule>.Instance;
+    private readonly GameModule _game;
 
     public MatchRulesTests()
     {
-        Engine.Reset();
+        TestClient.Reset();
+        _game = Singleton<GameModule>.Instance;
         MonoSingleton<Boot>.Instance.enabled = false;
         MonoSingleton<Boot>.Instance.EnterGameConfigData = new EnterGameConfig();
         Singleton<MainPlayer>.Instance.AccountID = Local;
@@ -47,7 +49,7 @@ public class MatchRulesTests : System.IDisposable
         _game.GGameRule.Uninitialize();
         _game.GMap.Uninitialize();
         _game.GamePlayersData.Clear();
-        Engine.Reset();
+        TestClient.Reset();
     }
 
     private void LandNotice(LandOptType opt, uint owner, int landId, params int[] levels)

@@ -18,7 +18,7 @@ public class RoomTests
     [Fact]
     public void RoommateNoticesListEachPlayerOnceAndSeatsAreKeptBySeat()
     {
-        Engine.Reset();
+        TestClient.Reset();
         MainPlayer me = Singleton<MainPlayer>.Instance;
         RoomModule room = Singleton<RoomModule>.Instance;
         me.AccountID = 7;
@@ -57,14 +57,14 @@ public class RoomTests
             me.RoomPosMessage.Clear();
             me.IsRoomMaster = false;
             me.AccountID = 0;
-            Engine.Reset();
+            TestClient.Reset();
         }
     }
 
     [Fact]
     public void CharacterModelWearsOneItemAPartAndIdlesUntilRemoved()
     {
-        Engine.Reset();
+        TestClient.Reset();
         // Boot only holds the avatar config here: it is not started.
         MonoSingleton<Boot>.Instance.enabled = false;
         MonoSingleton<Boot>.Instance.AvatarConfigDate = new AvatarConfig();
@@ -105,7 +105,7 @@ public class RoomTests
         }
         finally
         {
-            Engine.Reset();
+            TestClient.Reset();
         }
     }
 }
