@@ -80,6 +80,7 @@ public class UISystem : Singleton<UISystem>
     {
         GameObject UIsystem = GameObject.Instantiate(Resources.Load("Prefabs_UI/UIScene/UISystem")) as GameObject;
         UIsystem.name = "UIsystem";
+        UIsystem.AddComponent<DontDestory>();
         UISystemBG = UIsystem.transform.FindChild("Camera/Anchor/Panel/UIBackGround").gameObject;
         // Finds the first active object named "Panel" in the scene; LoadPerfab falls back to a
         // full path if this ends up null.
