@@ -37,6 +37,13 @@ namespace GameServer
         /// </summary>
         public string Announcement = string.Empty;
 
+        /// <summary>
+        /// The newest client version, which the version list on the asset server names (with
+        /// where its package is downloaded); by default the version the client is.
+        /// </summary>
+        public int NewestVersion = GlobalConst.VERSION_NUMBER;
+        public string DownLoadUrl = "http://127.0.0.1/telnorix.apk";
+
         /// <summary>How often the platform server sends each entered client a heartbeat.</summary>
         public TimeSpan HeartbeatInterval = TimeSpan.FromSeconds(3);
 
@@ -344,7 +351,7 @@ namespace GameServer
 
         #endregion
 
-        #region The announcement page
+        #region The announcement page and the version list
 
         private void ServeHttp()
         {
@@ -362,7 +369,10 @@ namespace GameServer
                 }
                 try
                 {
-                    byte[] body = Encoding.UTF8.GetBytes(Announcement ?? string.Empty);
+                    string text = context.Request.Url.AbsolutePath.EndsWith("/" + GlobalConst.ASSETSLISTNAME)
+                        ? "<AssetsList><Version>" + NewestVersion + "</Version><DownLoadUrl>" + DownLoadUrl + "</DownLoadUrl></AssetsList>"
+                        : Announcement ?? string.Empty;
+                    byte[] body = Encoding.UTF8.GetBytes(text);
                     context.Response.StatusCode = 200;
                     context.Response.ContentType = "text/plain; charset=utf-8";
                     context.Response.ContentLength64 = body.Length;

@@ -41,7 +41,36 @@ public static class TestClient
         }
         Engine.Reset();
         PlayerPrefs.DeleteAll();
-        Environment.SetEnvironmentVariable("WWW_HOSTS", "203.0.113.10=127.0.0.1:7180");
+        Environment.SetEnvironmentVariable("WWW_HOSTS", "203.0.113.10=127.0.0.1:" + GameServer.StandInServer.DefaultHttpPort);
+    }
+
+    /// <summary>The server stand-in, started in the test's process.</summary>
+    public static GameServer.StandInServer StartServer()
+    {
+        GameServer.StandInServer server = new GameServer.StandInServer();
+        server.Start();
+        return server;
+    }
+
+    /// <summary>Whether a screen is open (shown and active).</summary>
+    public static bool IsOpen(string screen)
+    {
+        GameObject go;
+        return Singleton<UISystem>.Instance.OpeningUI.Contains(screen) && Singleton<UISystem>.Instance._UIObj.TryGetValue(screen, out go) && go.activeInHierarchy;
+    }
+
+    /// <summary>From the program's start to the log-in screen: the logo screen is tapped to go on.</summary>
+    public static void StartToLogIn()
+    {
+        Start();
+        RunUntil(() => IsOpen("LogoUI") && Find("LogoUI/EnterBox") != null && Find("LogoUI/Label") != null, 10f, "the logo screen");
+        Tap("LogoUI/EnterBox");
+        RunUntil(() => IsOpen("LoginUI"), 10f, "the log-in screen");
+    }
+
+    public static GameObject Find(string path)
+    {
+        return PlayerCommands.Find(path);
     }
 
     public static void Start()
