@@ -37,8 +37,12 @@ namespace GameServer
         /// </summary>
         public string Announcement = string.Empty;
 
-        /// <summary>The version the asset server's version list names; above the client's, the client offers an update.</summary>
-        public int AssetsVersion = GlobalConst.VERSION_NUMBER;
+        /// <summary>
+        /// The newest client version, which the version list on the asset server names (with
+        /// where its package is downloaded); by default the version the client is.
+        /// </summary>
+        public int NewestVersion = GlobalConst.VERSION_NUMBER;
+        public string DownLoadUrl = "http://127.0.0.1/telnorix.apk";
 
         /// <summary>How often the platform server sends each entered client a heartbeat.</summary>
         public TimeSpan HeartbeatInterval = TimeSpan.FromSeconds(3);
@@ -357,7 +361,7 @@ namespace GameServer
                     string[] parts = request.Split(' ');
                     string path = parts.Length > 1 ? parts[1] : string.Empty;
                     string text = path.EndsWith("/" + GlobalConst.ASSETSLISTNAME)
-                        ? "<AssetsList><Version>" + AssetsVersion + "</Version><DownLoadUrl></DownLoadUrl></AssetsList>"
+                        ? "<AssetsList><Version>" + NewestVersion + "</Version><DownLoadUrl>" + DownLoadUrl + "</DownLoadUrl></AssetsList>"
                         : Announcement ?? string.Empty;
                     byte[] body = Encoding.UTF8.GetBytes(text);
                     byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: "
