@@ -4,7 +4,6 @@
 // system notice (2166). The hall and room requests on the same connection are in the Hall and
 // Room parts.
 using System;
-using System.Collections.Generic;
 using telnorix.proto.msg;
 
 namespace GameServer

@@ -1,7 +1,8 @@
-// Server stand-in for the game's login, platform and game servers and its announcement web page,
-// all on 127.0.0.1. It reads each request the client sends and answers with the reply or notice
-// the client's handler expects, computed from the request and the accounts, rooms and matches it
-// keeps in memory. Tests start it in-process; Program.Main starts it on its own.
+// Server stand-in for the game's login, platform and game servers and its web pages (the
+// announcement and the asset server's version list), all on 127.0.0.1. It reads each request the
+// client sends and answers with the reply or notice the client's handler expects, computed from
+// the request and the accounts, rooms and matches it keeps in memory. Tests start it in-process;
+// Program.Main starts it on its own.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +15,7 @@ using ProtoBuf;
 namespace GameServer
 {
     /// <summary>
-    /// The three servers and the announcement page. Everything it received is kept in
+    /// The three servers and the web pages. Everything it received is kept in
     /// <see cref="Received"/>; the public calls below the record let a test act as the servers'
     /// operators.
     /// </summary>
@@ -44,7 +45,7 @@ namespace GameServer
         public int NewestVersion = GlobalConst.VERSION_NUMBER;
         public string DownLoadUrl = "http://127.0.0.1/telnorix.apk";
 
-        /// <summary>How often the platform server sends each entered client a heartbeat.</summary>
+        /// <summary>How often the platform server sends each entered client a heartbeat (set before Start).</summary>
         public TimeSpan HeartbeatInterval = TimeSpan.FromSeconds(3);
 
         /// <summary>Every account, keyed by its name (names are matched without regard to case).</summary>
