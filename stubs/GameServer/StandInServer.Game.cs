@@ -214,7 +214,7 @@ namespace GameServer
             {
                 return;
             }
-            player.Game.Send(0, GameNetWork.INIT_PLAYER_CASH, player.Account.Id, Cash(match, new InitPlayerCash()));
+            player.Game.Send(0, GameNetWork.INIT_PLAYER_CASH, player.Account.Id, InitCashNotice(match));
             foreach (KeyValuePair<int, MatchLand> land in match.Owned)
             {
                 player.Game.Send(0, GameNetWork.SYNC_PLAYER_LAND_OPT, player.Account.Id, LandNotice(land.Key, land.Value, land.Value.Owner, 0));
@@ -229,7 +229,7 @@ namespace GameServer
         {
             if (match.InPlay.TrueForAll(p => p.Loaded))
             {
-                BroadcastGame(match, GameNetWork.INIT_PLAYER_CASH, Cash(match, new InitPlayerCash()));
+                BroadcastGame(match, GameNetWork.INIT_PLAYER_CASH, InitCashNotice(match));
                 BroadcastGame(match, GameNetWork.NOTIFY_START_CHOOSE_ORDER, new NotifyStartChooseOrder());
                 match.Waiting = Match.Phase.ChoosingOrder;
             }
@@ -336,7 +336,7 @@ namespace GameServer
             if (walked >= size)
             {
                 player.Cash += match.Board[1].Landlv1Toll;
-                BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, Cash(match, new SyncPlayerCash()));
+                BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, CashNotice(match));
             }
         }
 
@@ -434,7 +434,7 @@ namespace GameServer
             {
                 GoOut(match, player);
             }
-            BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, Cash(match, new SyncPlayerCash()));
+            BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, CashNotice(match));
             EndTurn(match);
         }
 
@@ -463,7 +463,7 @@ namespace GameServer
                 }
                 player.Cash -= cost;
                 BroadcastGame(match, GameNetWork.SYNC_PLAYER_LAND_OPT, LandNotice(req.land_id, owned, player, (int)LandOptType.BUY));
-                BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, Cash(match, new SyncPlayerCash()));
+                BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, CashNotice(match));
                 GameStepRecord step = Step(match, player, GameStepRecord.GameStepType.GST_BUY_LAND);
                 step.land_id = (uint)req.land_id;
                 step.cash_change = -cost;
@@ -521,7 +521,7 @@ namespace GameServer
                 return;
             }
             GoOut(match, player);
-            BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, Cash(match, new SyncPlayerCash()));
+            BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, CashNotice(match));
             player.Account.Match = null;
             LeaveRoom(player.Account, ActionType.AT_EXIT);
             if (match.Active == player || match.InPlay.Count <= 1)
@@ -660,14 +660,25 @@ namespace GameServer
             return assets;
         }
 
-        private static T Cash<T>(Match match, T notice)
+        /// <summary>The starting cash every fee is rated on, and each player's cash and assets.</summary>
+        private static InitPlayerCash InitCashNotice(Match match)
         {
-            InitPlayerCash init = notice as InitPlayerCash;
-            List<InitPlayerCash.PlayerCash> list = init != null ? init.initcash : (notice as SyncPlayerCash).players;
-            if (init != null)
-            {
-                init.default_init_cash = match.InitCash;
-            }
+            InitPlayerCash notice = new InitPlayerCash();
+            notice.default_init_cash = match.InitCash;
+            notice.initcash.AddRange(Cashes(match));
+            return notice;
+        }
+
+        private static SyncPlayerCash CashNotice(Match match)
+        {
+            SyncPlayerCash notice = new SyncPlayerCash();
+            notice.players.AddRange(Cashes(match));
+            return notice;
+        }
+
+        private static List<InitPlayerCash.PlayerCash> Cashes(Match match)
+        {
+            List<InitPlayerCash.PlayerCash> list = new List<InitPlayerCash.PlayerCash>();
             foreach (MatchPlayer p in match.Players)
             {
                 InitPlayerCash.PlayerCash cash = new InitPlayerCash.PlayerCash();
@@ -676,7 +687,7 @@ namespace GameServer
                 cash.treasure = Assets(match, p);
                 list.Add(cash);
             }
-            return notice;
+            return list;
         }
 
         private static SyncPlayerLandOpt LandNotice(int landId, MatchLand owned, MatchPlayer player, int opt)
