@@ -399,8 +399,8 @@ public class GameNetWork
         {
             Game.GGameRule.ActivePlayer = player;
             player.Dice.RollDice(roll.roll_value1, roll.roll_value2);
-            player.Dice.HaveRoll = true;
         }
+        player.Dice.HaveRoll = true;
         GameUI.ShowDiceNum((int)(roll.roll_value1 + roll.roll_value2), isLocal);
     }
 

@@ -52,6 +52,18 @@ namespace GameServer
         public readonly List<int> OfferParts = new List<int>();
 
         public readonly Dictionary<int, MatchLand> Owned = new Dictionary<int, MatchLand>();
+
+        /// <summary>The land holding the Olympics, whose toll is multiplied; 0 for none.</summary>
+        public int OlympicLand;
+
+        /// <summary>The mini-game being played: its round (1..3, 0 when none), the stake picked (1..3) and the pot.</summary>
+        public int MiniGameRound;
+        public int MiniGameStake;
+        public int MiniGamePot;
+
+        /// <summary>The toll the active player owes and cannot pay from cash, and the land it is owed to.</summary>
+        public int Debt;
+        public MatchLand Creditor;
         public readonly List<GameStepRecord> Steps = new List<GameStepRecord>();
 
         public MatchPlayer PlayerOf(Account account)

@@ -20,6 +20,9 @@ namespace GameServer
         /// <summary>Turns begun, counted from 1.</summary>
         public int Turns;
 
+        /// <summary>The turns it still spends in prison, 0 when free.</summary>
+        public int PrisonTurns;
+
         /// <summary>Bankrupt or left the match.</summary>
         public bool Out;
     }

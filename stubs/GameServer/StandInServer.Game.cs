@@ -109,6 +109,15 @@ namespace GameServer
                     auto.type = ((PlayerSetAuto)message).type;
                     BroadcastGame(match, GameNetWork.SYNC_PLAYER_SET_AUTO, auto);
                     break;
+                case GameNetWork.PLAYER_JAIL_BREAK:
+                case GameNetWork.PLAYER_DISPLAY_END:
+                case GameNetWork.PLAYER_OPT_MINIGAME:
+                case GameNetWork.PLAYER_CANCEL_OPT:
+                case GameNetWork.PLAYER_STEPS_TO_CASH_STRAPPED:
+                case GameNetWork.PLAYER_SELL_LAND:
+                case GameNetWork.PLAYER_WITHDRAW:
+                    SquareRequest(match, player, id, message);
+                    break;
                 case GameNetWork.GAME_STEP_RECORDS_REQ:
                     GameStepRecordsResp steps = new GameStepRecordsResp();
                     steps.records.AddRange(match.Steps);
@@ -143,7 +152,7 @@ namespace GameServer
             match.Room = room;
             match.Kind = Data.Rooms.GetDate(room.GameType);
             match.Board = Data.Rooms.GetCurrentLand(match.Kind.MapName);
-            match.InitCash = match.Kind.DiamondLimit * match.Kind.ExchangeMultiple;
+            match.InitCash = MatchCash > 0 ? MatchCash : match.Kind.DiamondLimit * match.Kind.ExchangeMultiple;
             match.StartTime = DateTime.UtcNow;
             foreach (Account account in room.Members)
             {
@@ -187,7 +196,7 @@ namespace GameServer
             resp.max_bout = MatchRounds;
             resp.bout = match.Bout;
             resp.max_time = MatchSeconds;
-            resp.args = new EnterGameResp.GameExpenseArgs();
+            resp.args = ExpenseArgs();
             foreach (MatchPlayer p in match.Players)
             {
                 EnterGameResp.PlayerInfo info = new EnterGameResp.PlayerInfo();
@@ -281,6 +290,10 @@ namespace GameServer
             player.Turns++;
             match.Waiting = Match.Phase.Rolling;
             BroadcastGame(match, GameNetWork.NOTIFY_PLAYER_TURN, TurnNotice(match));
+            if (player.PrisonTurns > 0)
+            {
+                PrisonTurn(match, player);
+            }
         }
 
         private NotifyPlayerTurn TurnNotice(Match match)
@@ -308,12 +321,17 @@ namespace GameServer
             {
                 return;
             }
-            int v1 = req.roll_value1, v2 = req.roll_value2;
-            if (req.type != 4 || v1 < 1 || v1 > 6 || v2 < 1 || v2 > 6)
-            {
-                v1 = _random.Next(1, 7);
-                v2 = _random.Next(1, 7);
-            }
+            int v1, v2;
+            DiceOf(req, out v1, out v2);
+            Walk(match, player, v1, v2);
+        }
+
+        /// <summary>
+        /// The dice shown to everyone and the piece moved on by their sum (MoveBy); passing or
+        /// reaching the start pays the start's amount.
+        /// </summary>
+        private void Walk(Match match, MatchPlayer player, int v1, int v2)
+        {
             SyncPlayerRollResult roll = new SyncPlayerRollResult();
             roll.player_id = player.Account.Id;
             roll.roll_value1 = (uint)v1;
@@ -322,11 +340,19 @@ namespace GameServer
             GameStepRecord step = Step(match, player, GameStepRecord.GameStepType.GST_ROLL);
             step.roll_value1 = (uint)v1;
             step.roll_value2 = (uint)v2;
+            MoveBy(match, player, v1 + v2);
+        }
 
+        private void MoveBy(Match match, MatchPlayer player, int steps)
+        {
             int size = match.Board.Count;
-            int walked = player.Pos - 1 + v1 + v2;
+            int walked = player.Pos - 1 + steps;
             player.Pos = walked % size + 1;
             match.Waiting = Match.Phase.Moving;
+            if (walked >= size)
+            {
+                PassStart(match, player);
+            }
             NotifyPlayerMoveTo move = new NotifyPlayerMoveTo();
             move.player_id = player.Account.Id;
             move.land_id = player.Pos;
@@ -389,11 +415,15 @@ namespace GameServer
             }
             else if ((style == CeilStyle.City || style == CeilStyle.Park) && owned.Owner != player)
             {
-                PayToll(match, player, owned, style == CeilStyle.City ? CityToll(land, owned) : ParkToll(match, land, owned.Owner));
+                int toll = OlympicToll(match, player.Pos, style == CeilStyle.City ? CityToll(land, owned) : ParkToll(match, land, owned.Owner));
+                if (!CashStrapped(match, player, owned, toll))
+                {
+                    PayToll(match, player, owned, toll);
+                }
             }
             else
             {
-                EndTurn(match);
+                ArriveOnSquare(match, player, style);
             }
         }
 
@@ -435,13 +465,18 @@ namespace GameServer
                 GoOut(match, player);
             }
             BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, CashNotice(match));
-            EndTurn(match);
+            AfterToll(match, player, land);
         }
 
         /// <summary>Buying what was offered: the parts asked for that were offered, if affordable.</summary>
         private void LandOpt(Match match, MatchPlayer player, PlayerLandOpt req)
         {
-            if (match.Waiting != Match.Phase.Deciding || match.Active != player || req.opt != LandOptType.BUY || req.land_id != match.OfferLand)
+            if (req.opt != LandOptType.BUY)
+            {
+                SquareLandOpt(match, player, req);
+                return;
+            }
+            if (match.Waiting != Match.Phase.Deciding || match.Active != player || req.land_id != match.OfferLand)
             {
                 return;
             }
