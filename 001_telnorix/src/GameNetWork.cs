@@ -345,7 +345,10 @@ public class GameNetWork
         rule.RemainTime = notice.remain_time;
         player.GamePlayerData.AddTurn();
         player.Dice.HaveRoll = false;
-        Game.OnCloseStartDrawMoney();
+        if (Game.GMap.GetCeil(1) != null)
+        {
+            Game.OnCloseStartDrawMoney();
+        }
         GameUI.ShowActivePlayer();
         GameUI.ShowPlayerTurn(player.GamePlayerData.GameUIPosition);
         GameUI.ShowPlayerCountDown(notice.player_id, notice.count_down);
