@@ -34,6 +34,7 @@ public class HallUIControl : UIBase
 		// Initialize after creation or Destroy.
 		ShowFieldList();
 		_ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
+		Singleton<SettingMoudle>.Instance.setPlayerName = () => _ui.PlayerName.text = Singleton<MainPlayer>.Instance.CharName;
 		_firstOpenUI = false;
 		SetKefuState(Singleton<LoginModule>.Instance.OpenLink);
 	}

@@ -121,6 +121,7 @@ namespace GameServer
             kept.accid = account.Id;
             kept.accname = account.Name;
             kept.status = 0;
+            kept.time = Now();
             account.MoneyFlows.Add(kept);
             resp.result = 0;
             return resp;
@@ -189,6 +190,7 @@ namespace GameServer
                     success = false;
                 }
                 flow.status = success ? 1 : 2;
+                flow.deal_time = Now();
                 if (account.Platform != null)
                 {
                     account.Platform.Send(Hall, (uint)SubID.SUB_MONEY_FLOW_NOTIFY, account.Id, flow);
@@ -202,6 +204,28 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// Records a game the account finished: the room kind it played (an EnterGameData ID) and
+        /// the money it won or lost; the history's game list shows it.
+        /// </summary>
+        public void RecordGame(string name, uint gameType, int money)
+        {
+            lock (_lock)
+            {
+                GameRecord record = new GameRecord();
+                record.time = Now();
+                record.game_type = gameType;
+                record.money = money;
+                AccountByName(name).GameRecords.Add(record);
+            }
+        }
+
         #endregion
+
+        /// <summary>A record's time as the history shows it.</summary>
+        private static string Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+        }
     }
 }

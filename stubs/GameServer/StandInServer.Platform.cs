@@ -187,6 +187,8 @@ namespace GameServer
             b.diamond = account.Diamonds;
             b.online = 1;
             b.modify_status = account.HasCharacter ? 1 : 0;
+            // Chat, and the emoticon shop with it, is open to every character.
+            b.chat_switch = 1;
             b.emoticons.AddRange(account.Emoticons);
             b.b_wardrobe = WardrobeOf(account);
 
@@ -264,9 +266,9 @@ namespace GameServer
         #region Operator calls
 
         /// <summary>
-        /// Registers an account as the registration form would (bank BCA "1234567890", security
-        /// question "Q" answered "A"); with a character name it also has its character, so its
-        /// log-in goes straight to the hall.
+        /// Registers an account as the registration form would (province Bali, city Denpasar, bank
+        /// BCA "1234567890", security question "Q" answered "A"); with a character name it also
+        /// has its character, so its log-in goes straight to the hall.
         /// </summary>
         public void AddAccount(string name, string password, string charName = null, int diamonds = 0)
         {
@@ -278,6 +280,8 @@ namespace GameServer
                 info.real_name = name;
                 info.email = name.ToLowerInvariant() + "@mail.example";
                 info.telephone = "081234567890";
+                info.province = "Bali";
+                info.city = "Denpasar";
                 info.bank_name = "BCA";
                 info.bank_accname = name;
                 info.bank_account = "1234567890";

@@ -94,7 +94,12 @@ public class UIFollowTarget : MonoBehaviour
 
 public static class NGUITools
 {
-    public static float soundVolume = 1f;
+    /// <summary>The volume of NGUI's sounds, kept on the device under "Sound" as NGUI keeps it.</summary>
+    public static float soundVolume
+    {
+        get { return PlayerPrefs.GetFloat("Sound", 1f); }
+        set { PlayerPrefs.SetFloat("Sound", value); }
+    }
 
     public static GameObject AddChild(GameObject parent)
     {

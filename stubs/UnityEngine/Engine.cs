@@ -1,7 +1,7 @@
 // Engine stand-in: the player loop. Frame(dt) advances the time and runs, as Unity does, Start
-// before a behaviour's first Update, Update, the coroutines and invokes that are due, LateUpdate,
-// then the destroys and the scene load of the frame. Not a Unity type: the player and the tests
-// drive it.
+// before a behaviour's first Update, FixedUpdate on the fixed time step, Update, the coroutines and
+// invokes that are due, LateUpdate, then the destroys and the scene load of the frame. Not a Unity
+// type: the player and the tests drive it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,7 +33,11 @@ namespace UnityEngine
         private static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
         private static string pendingLevel;
 
+        /// <summary>Unity's default fixed time step (Time.fixedDeltaTime).</summary>
+        private const float FixedDeltaTime = 0.02f;
+
         internal static float time;
+        internal static float fixedTime;
         internal static float deltaTime;
         internal static int frameCount;
 
@@ -50,6 +54,21 @@ namespace UnityEngine
                     CallMessage(mb, "Start", null);
                 }
             }
+            // As many fixed steps as the frame's time covers; Time.deltaTime reads the fixed step
+            // meanwhile, as in Unity.
+            deltaTime = FixedDeltaTime;
+            while (fixedTime + FixedDeltaTime <= time)
+            {
+                fixedTime += FixedDeltaTime;
+                foreach (MonoBehaviour mb in behaviours.ToArray())
+                {
+                    if (Runs(mb) && mb.started)
+                    {
+                        CallMessage(mb, "FixedUpdate", null);
+                    }
+                }
+            }
+            deltaTime = dt;
             foreach (MonoBehaviour mb in behaviours.ToArray())
             {
                 if (Runs(mb) && mb.started)
@@ -84,6 +103,7 @@ namespace UnityEngine
             pendingLevel = null;
             Application.loadedLevelName = string.Empty;
             time = 0f;
+            fixedTime = 0f;
             deltaTime = 0f;
             frameCount = 0;
             Input.Clear();
