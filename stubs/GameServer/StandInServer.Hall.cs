@@ -167,6 +167,12 @@ namespace GameServer
             return resp;
         }
 
+        /// <summary>The time a record shows.</summary>
+        private static string Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+        }
+
         #region Operator calls
 
         /// <summary>
