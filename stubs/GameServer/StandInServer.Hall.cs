@@ -227,11 +227,5 @@ namespace GameServer
         }
 
         #endregion
-
-        /// <summary>A record's time as the history shows it.</summary>
-        private static string Now()
-        {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-        }
     }
 }
