@@ -264,9 +264,9 @@ namespace GameServer
         #region Operator calls
 
         /// <summary>
-        /// Registers an account as the registration form would (bank BCA "1234567890", security
-        /// question "Q" answered "A"); with a character name it also has its character, so its
-        /// log-in goes straight to the hall.
+        /// Registers an account as the registration form would (bank BCA "1234567890", the form's
+        /// first security question answered "A"); with a character name it also has its character,
+        /// so its log-in goes straight to the hall.
         /// </summary>
         public void AddAccount(string name, string password, string charName = null, int diamonds = 0)
         {
@@ -281,7 +281,7 @@ namespace GameServer
                 info.bank_name = "BCA";
                 info.bank_accname = name;
                 info.bank_account = "1234567890";
-                info.secret_question = "Q";
+                info.secret_question = MenuConfig.PertanyaanName[0];
                 info.secret_answer = "A";
                 Account account = AddAccount(info);
                 account.Diamonds = diamonds;

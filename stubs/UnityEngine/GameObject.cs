@@ -232,7 +232,12 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
-            return all.Length > 0 ? all[0] : default(T);
+            if (all.Length > 0)
+            {
+                return all[0];
+            }
+            // A placeholder stands for a prefab that held the component: it is added, as GetComponent does.
+            return placeholder && activeInHierarchy ? GetComponent<T>() : default(T);
         }
 
         public T[] GetComponentsInChildren<T>()
