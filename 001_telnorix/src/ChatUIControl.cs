@@ -232,7 +232,7 @@ public class ChatUIControl : UIBase
 
     /// <summary>
     /// An empty line or one longer than SendMaxLength is refused with a hint; a line sent goes into
-    /// the records under the player's name.
+    /// the records under the player's name and, in a match, into a bubble beside the player's seat.
     /// </summary>
     private void OnSend(GameObject go)
     {
@@ -248,6 +248,11 @@ public class ChatUIControl : UIBase
             return;
         }
         Singleton<ChatMoudle>.Instance.AddMsg(Singleton<MainPlayer>.Instance.CharName, text);
+        if (Singleton<GameModule>.Instance.isInGame)
+        {
+            List<ChatMoudle.ChatMessage> records = Singleton<ChatMoudle>.Instance.MsgList;
+            Singleton<UISystem>.Instance.GameUI.BubbleChatInGame(Singleton<MainPlayer>.Instance.AccountID, records[records.Count - 1]);
+        }
         OnClean(go);
         UpdateMsgRecordsItems();
     }

@@ -469,6 +469,12 @@ public class GameNetWork
         {
             map.ActiveCeil = map.GetCeil(opt.land_id);
         }
+        else if (isLocal && (opt.opt == PromptPlayerOpt.PromptOpt.BUY_LAND || opt.opt == PromptPlayerOpt.PromptOpt.BUY_PARK || opt.opt == PromptPlayerOpt.PromptOpt.PREEMPT_LAND))
+        {
+            // No square in the scene to show the land's offer on: it stays unanswered until the
+            // turn's time runs out.
+            return;
+        }
         switch (opt.opt)
         {
             case PromptPlayerOpt.PromptOpt.PREEMPT_LAND:

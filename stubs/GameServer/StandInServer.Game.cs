@@ -70,7 +70,7 @@ namespace GameServer
             }
             Match match = c.Account == null ? null : c.Account.Match;
             MatchPlayer player = match == null ? null : match.PlayerOf(c.Account);
-            if (player == null || match.Waiting == Match.Phase.Over)
+            if (player == null || match.Waiting == Match.Phase.Over || MatchRequest(c, match, player, id, message))
             {
                 return;
             }
@@ -102,12 +102,6 @@ namespace GameServer
                     break;
                 case GameNetWork.PLAYER_LEAVE_GAME:
                     LeaveMatch(match, player);
-                    break;
-                case GameNetWork.PLAYER_SET_AUTO:
-                    SyncPlayerSetAuto auto = new SyncPlayerSetAuto();
-                    auto.player_id = player.Account.Id;
-                    auto.type = ((PlayerSetAuto)message).type;
-                    BroadcastGame(match, GameNetWork.SYNC_PLAYER_SET_AUTO, auto);
                     break;
                 case GameNetWork.PLAYER_JAIL_BREAK:
                 case GameNetWork.PLAYER_DISPLAY_END:
@@ -341,6 +335,7 @@ namespace GameServer
             step.roll_value1 = (uint)v1;
             step.roll_value2 = (uint)v2;
             MoveBy(match, player, v1 + v2);
+            step.land_id = (uint)player.Pos;
         }
 
         private void MoveBy(Match match, MatchPlayer player, int steps)
@@ -416,7 +411,7 @@ namespace GameServer
             else if ((style == CeilStyle.City || style == CeilStyle.Park) && owned.Owner != player)
             {
                 int toll = OlympicToll(match, player.Pos, style == CeilStyle.City ? CityToll(land, owned) : ParkToll(match, land, owned.Owner));
-                if (!CashStrapped(match, player, owned, toll))
+                if (!OfferCard(match, player, owned, toll) && !CashStrapped(match, player, owned, toll))
                 {
                     PayToll(match, player, owned, toll);
                 }

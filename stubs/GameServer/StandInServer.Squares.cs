@@ -131,6 +131,9 @@ namespace GameServer
                     start.times = 1;
                     BroadcastGame(match, GameNetWork.NOTIFY_PLAYER_START_MINIGAME, start);
                     return;
+                case CeilStyle.Chance:
+                    DrawChanceCard(match, player);
+                    return;
                 case CeilStyle.Revenue:
                     prompt.opt = PromptPlayerOpt.PromptOpt.PAY_TAX;
                     prompt.list_cash = match.Owned.Where(l => l.Value.Owner == player).Sum(l => LandWorth(match, l.Key));
@@ -363,13 +366,13 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A toll larger than the player's cash, which its lands could pay: the player is asked
-        /// how to find the cash (no loan here). Returns whether it was asked.
+        /// A toll larger than the player's cash, which its lands or a diamond loan could pay: the
+        /// player is asked how to find the cash. Returns whether it was asked.
         /// </summary>
         private bool CashStrapped(Match match, MatchPlayer player, MatchLand creditor, int toll)
         {
             int lands = match.Owned.Where(l => l.Value.Owner == player).Sum(l => LandWorth(match, l.Key));
-            if (toll <= player.Cash || lands == 0 || player.Cash + lands < toll)
+            if (toll <= player.Cash || ((lands == 0 || player.Cash + lands < toll) && !CanLoan(match, player)))
             {
                 return false;
             }
@@ -381,7 +384,7 @@ namespace GameServer
             prompt.player_id = player.Account.Id;
             prompt.land_id = player.Pos;
             prompt.strike_cash = toll;
-            prompt.loan_type = LoanType.CANNOT_LOAN;
+            prompt.loan_type = CanLoan(match, player) ? LoanType.DIAMOND_LOAN : LoanType.CANNOT_LOAN;
             BroadcastGame(match, GameNetWork.PROMPT_PLAYER_OPT, prompt);
             return true;
         }

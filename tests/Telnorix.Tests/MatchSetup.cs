@@ -12,7 +12,8 @@ using telnorix.proto.msg;
 /// hosts a beginner room and starts it by taps. Bob is a bot speaking the wire format over raw
 /// TCP: he logs in, joins and readies, enters the game server and then answers it on a thread of
 /// his own: he picks a free turn-order card after Ana, rolls on his turns, reports his piece at
-/// its square and declines every offer by ending the turn.
+/// its square, declines every offer by ending the turn, acknowledges a chance card and leaves a
+/// prop card.
 /// </summary>
 public sealed class MatchSetup : IDisposable
 {
@@ -187,6 +188,14 @@ public sealed class MatchSetup : IDisposable
         else if (notice is NotifyPlayerMoveTo && ((NotifyPlayerMoveTo)notice).player_id == BobId)
         {
             BobSends(GameNetWork.PLAYER_MOVE_TO_DEST, new PlayerMoveToDest { player_id = BobId });
+        }
+        else if (notice is NotifyPlayerTriggerEvent && ((NotifyPlayerTriggerEvent)notice).player_id == BobId)
+        {
+            BobSends(GameNetWork.PLAYER_DISPLAY_END, new PlayerDisplayEnd { type = PlayerDisplayEnd.DisplayType.EVENT });
+        }
+        else if (notice is NotifyPlayerGetCard && ((NotifyPlayerGetCard)notice).player_id == BobId)
+        {
+            BobSends(GameNetWork.PLAYER_FINISH_TURN, new PlayerFinishTurn());
         }
         else if (notice is PromptPlayerOpt && ((PromptPlayerOpt)notice).player_id == BobId)
         {
