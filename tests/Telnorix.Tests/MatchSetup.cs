@@ -12,7 +12,7 @@ using telnorix.proto.msg;
 /// hosts a beginner room and starts it by taps. Bob is a bot speaking the wire format over raw
 /// TCP: he logs in, joins and readies, enters the game server and then answers it on a thread of
 /// his own: he picks a free turn-order card after Ana, rolls on his turns, reports his piece at
-/// its square and declines every offer by ending the turn.
+/// its square and declines every offer by ending the turn (the squares' questions too, see BobLeaves).
 /// </summary>
 public sealed class MatchSetup : IDisposable
 {
@@ -32,6 +32,13 @@ public sealed class MatchSetup : IDisposable
     /// <summary>Whether Bob buys the lands offered to him instead of ending the turn.</summary>
     public bool BobBuys;
 
+    /// <summary>
+    /// The questions Bob leaves for the test to answer (BobSends). Any other he answers plainly:
+    /// he ends the turn, pays the tax, rolls to leave prison, goes bankrupt when short of cash,
+    /// bets on heads and stops after a won flip.
+    /// </summary>
+    public readonly HashSet<PromptPlayerOpt.PromptOpt> BobLeaves = new HashSet<PromptPlayerOpt.PromptOpt>();
+
     private Wire _platform;
     private Wire _game;
     private bool _bobPicked;
@@ -42,8 +49,11 @@ public sealed class MatchSetup : IDisposable
         Server = server;
     }
 
-    /// <summary>Ana and Bob in a started match, the turn-order cards shown on Ana's screen.</summary>
-    public static MatchSetup ToOrderCards(GameServer.StandInServer server)
+    /// <summary>
+    /// Ana and Bob in a started match, the turn-order cards shown on Ana's screen. placeBoard, if
+    /// given, puts the board in the game scene once it is loaded, before the game reads it.
+    /// </summary>
+    public static MatchSetup ToOrderCards(GameServer.StandInServer server, Action placeBoard = null)
     {
         MatchSetup match = new MatchSetup(server);
         server.AddAccount("ANA", "secret", "Ana", 5000);
@@ -60,15 +70,20 @@ public sealed class MatchSetup : IDisposable
         match.BobJoins(1);
         TestClient.RunUntil(() => TestClient.Show().Contains("Role2/Tips/prepare"), 5f, "Bob ready");
         TestClient.Tap("RoomUI/Button/Begin");
+        if (placeBoard != null)
+        {
+            TestClient.RunUntil(() => UnityEngine.Application.loadedLevelName.StartsWith("GameScene"), 10f, "the game scene");
+            placeBoard();
+        }
         match.BobEntersTheGame();
         TestClient.RunUntil(() => TestClient.CurrentState() == "GameState" && TestClient.Find(Screen + "OrderCard/1") != null, 20f, "the turn-order cards");
         return match;
     }
 
     /// <summary>Ana and Bob in a match, past the turn-order cards (Ana takes card 1), until Ana's roll.</summary>
-    public static MatchSetup ToAnasTurn(GameServer.StandInServer server)
+    public static MatchSetup ToAnasTurn(GameServer.StandInServer server, Action placeBoard = null)
     {
-        MatchSetup match = ToOrderCards(server);
+        MatchSetup match = ToOrderCards(server, placeBoard);
         TestClient.Tap(Screen + "OrderCard/1");
         match.UntilAnasTurn();
         return match;
@@ -201,10 +216,38 @@ public sealed class MatchSetup : IDisposable
             {
                 BobSends(GameNetWork.PLAYER_LAND_OPT, new PlayerLandOpt { opt = LandOptType.BUY, land_id = prompt.land_id });
             }
-            else if (prompt.opt == PromptPlayerOpt.PromptOpt.BUY_LAND || prompt.opt == PromptPlayerOpt.PromptOpt.BUY_PARK)
+            else if (BobLeaves.Contains(prompt.opt))
+            {
+            }
+            else if (prompt.opt == PromptPlayerOpt.PromptOpt.PAY_TAX)
+            {
+                BobSends(GameNetWork.PLAYER_DISPLAY_END, new PlayerDisplayEnd { type = PlayerDisplayEnd.DisplayType.TAX });
+            }
+            else if (prompt.opt == PromptPlayerOpt.PromptOpt.CHOOSE_JAIL_BREAK)
+            {
+                BobSends(GameNetWork.PLAYER_JAIL_BREAK, new PlayerJailBreak { type = JailBreakType.JB_ROLL });
+            }
+            else if (prompt.opt == PromptPlayerOpt.PromptOpt.CASH_STRAPPED)
+            {
+                BobSends(GameNetWork.PLAYER_STEPS_TO_CASH_STRAPPED, new PlayerStepsToCashStrapped { step = StepsToCashStrapped.REQUEST_BANKRUPT });
+            }
+            else if (prompt.opt != PromptPlayerOpt.PromptOpt.PAY_TOLL && prompt.opt != PromptPlayerOpt.PromptOpt.PASS_START)
             {
                 BobSends(GameNetWork.PLAYER_FINISH_TURN, new PlayerFinishTurn());
             }
+        }
+        else if (notice is NotifyShowTips && ((NotifyShowTips)notice).player_id == BobId && ((NotifyShowTips)notice).tips == NotifyShowTips.ShowTips.JAIL_BREAK_FAIL)
+        {
+            BobSends(GameNetWork.PLAYER_FINISH_TURN, new PlayerFinishTurn());
+        }
+        else if (notice is NotifyPlayerStartMiniGame && ((NotifyPlayerStartMiniGame)notice).player_id == BobId)
+        {
+            BobSends(GameNetWork.PLAYER_OPT_MINIGAME, new PlayerOptMiniGame { opt = PlayerOptMiniGame.MiniGameOptType.PLAY_GAME, opt_value = 1 });
+        }
+        else if (notice is SyncPlayerOptMiniGame && ((SyncPlayerOptMiniGame)notice).player_id == BobId && ((SyncPlayerOptMiniGame)notice).result == SyncPlayerOptMiniGame.GameResult.WIN
+            && ((SyncPlayerOptMiniGame)notice).opt == PlayerOptMiniGame.MiniGameOptType.PLAY_GAME)
+        {
+            BobSends(GameNetWork.PLAYER_OPT_MINIGAME, new PlayerOptMiniGame { opt = PlayerOptMiniGame.MiniGameOptType.STOP_GAME });
         }
     }
 
