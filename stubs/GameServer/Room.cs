@@ -16,6 +16,10 @@ namespace GameServer
         public Account Host;
         public bool Started;
 
+        /// <summary>While the room can start: the host that must start it, and the time it has.</summary>
+        public Account IdleHost;
+        public System.Threading.Timer IdleKick;
+
         /// <summary>Indexed by seat; index 0 is unused.</summary>
         public readonly Account[] Seats = new Account[SeatCount + 1];
         public readonly bool[] ClosedSeats = new bool[SeatCount + 1];

@@ -2,9 +2,11 @@
 // one, and the room actions (515 RoomAction) with their notices to everyone in the room: 514
 // RoommateInfoNotify (who sits where), 516 ActionNotify (ready, cancel, change seat, change room,
 // leave, kick, close/open a seat, start; and exit when a client goes away) and 526 StartGameNotify
-// (the game server's port) when the host starts.
+// (the game server's port) when the host starts. A host who doesn't start a room that can start
+// is kicked after a while (will_kick on the notices meanwhile).
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using telnorix.proto.msg;
 
 namespace GameServer
@@ -16,6 +18,12 @@ namespace GameServer
 
         /// <summary>ActionNotify.result for a room action that isn't allowed; the client drops it silently.</summary>
         public const int ActionRefused = 1;
+
+        /// <summary>
+        /// The seconds a host has to start a room that can start before being kicked: the
+        /// countdown RoomModule.MasterStartTips shows the host on a notice with will_kick.
+        /// </summary>
+        public const int IdleKickSeconds = 15;
 
         private readonly List<Room> _rooms = new List<Room>();
         private uint _nextRoomId = 1;
@@ -67,6 +75,7 @@ namespace GameServer
             }
             account.Room = room;
             account.Seat = seat;
+            WatchIdleHost(room);
             return room;
         }
 
@@ -130,6 +139,7 @@ namespace GameServer
                     {
                         room.Ready.Remove(account);
                     }
+                    WatchIdleHost(room);
                     Broadcast(room, Notice(room, req.type, account, account.Seat, 0));
                     break;
 
@@ -230,6 +240,7 @@ namespace GameServer
                 }
             }
             room.Started = true;
+            WatchIdleHost(room);
             Broadcast(room, Notice(room, ActionType.AT_START, account, account.Seat, 0));
             StartGameNotify start = new StartGameNotify();
             start.game_srv_port = (uint)GamePort;
@@ -272,6 +283,8 @@ namespace GameServer
                 _rooms.Remove(room);
             }
             notice.can_start = room.CanStart ? 1 : 0;
+            notice.will_kick = WillKick(room);
+            WatchIdleHost(room);
             foreach (Account member in told)
             {
                 SendToPlatform(member, 516, notice);
@@ -287,7 +300,60 @@ namespace GameServer
             notice.pos = pos;
             notice.old_pos = oldPos;
             notice.can_start = room.CanStart ? 1 : 0;
+            notice.will_kick = WillKick(room);
             return notice;
+        }
+
+        /// <summary>1 while the room can start and hasn't: its host is then kicked unless it starts in time.</summary>
+        private static int WillKick(Room room)
+        {
+            return room.CanStart && !room.Started ? 1 : 0;
+        }
+
+        /// <summary>
+        /// Times the host of a room that can start: after IdleKickSeconds without a start the host
+        /// is kicked. The time runs anew for a new host, and stops when the room can't start.
+        /// </summary>
+        private void WatchIdleHost(Room room)
+        {
+            if (WillKick(room) == 1 && room.Host != null)
+            {
+                if (room.IdleKick != null && room.IdleHost == room.Host)
+                {
+                    return;
+                }
+                StopIdleKick(room);
+                Account host = room.Host;
+                room.IdleHost = host;
+                room.IdleKick = new Timer(state => KickIdleHost(room, host), null, IdleKickSeconds * 1000, Timeout.Infinite);
+            }
+            else
+            {
+                StopIdleKick(room);
+            }
+        }
+
+        private static void StopIdleKick(Room room)
+        {
+            if (room.IdleKick != null)
+            {
+                room.IdleKick.Dispose();
+                room.IdleKick = null;
+                room.IdleHost = null;
+            }
+        }
+
+        private void KickIdleHost(Room room, Account host)
+        {
+            lock (_lock)
+            {
+                if (_stopped || room.IdleHost != host || room.Host != host || WillKick(room) == 0)
+                {
+                    return;
+                }
+                StopIdleKick(room);
+                LeaveRoom(host, ActionType.AT_KICK);
+            }
         }
 
         private void Refuse(Account account, RoomAction req, int result)
