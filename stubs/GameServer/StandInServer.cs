@@ -1,7 +1,8 @@
-// Server stand-in for the game's login, platform and game servers and its announcement web page,
-// all on 127.0.0.1. It reads each request the client sends and answers with the reply or notice
-// the client's handler expects, computed from the request and the accounts, rooms and matches it
-// keeps in memory. Tests start it in-process; Program.Main starts it on its own.
+// Server stand-in for the game's login, platform and game servers and its web pages (the
+// announcement and the asset server's version list), all on 127.0.0.1. It reads each request the
+// client sends and answers with the reply or notice the client's handler expects, computed from
+// the request and the accounts, rooms and matches it keeps in memory. Tests start it in-process;
+// Program.Main starts it on its own.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +15,7 @@ using ProtoBuf;
 namespace GameServer
 {
     /// <summary>
-    /// The three servers and the announcement page. Everything it received is kept in
+    /// The three servers and the web pages. Everything it received is kept in
     /// <see cref="Received"/>; the public calls below the record let a test act as the servers'
     /// operators.
     /// </summary>
@@ -44,7 +45,7 @@ namespace GameServer
         public int NewestVersion = GlobalConst.VERSION_NUMBER;
         public string DownLoadUrl = "http://127.0.0.1/telnorix.apk";
 
-        /// <summary>How often the platform server sends each entered client a heartbeat.</summary>
+        /// <summary>How often the platform server sends each entered client a heartbeat (set before Start).</summary>
         public TimeSpan HeartbeatInterval = TimeSpan.FromSeconds(3);
 
         /// <summary>Every account, keyed by its name (names are matched without regard to case).</summary>
@@ -61,7 +62,7 @@ namespace GameServer
         private TcpListener _loginListener;
         private TcpListener _platformListener;
         private TcpListener _gameListener;
-        private HttpListener _http;
+        private TcpListener _httpListener;
         private Timer _heartbeatTimer;
         private bool _heartbeats = true;
         private volatile bool _stopped;
@@ -85,14 +86,11 @@ namespace GameServer
         public void Start()
         {
             _stopped = false;
-            _loginListener = Listen(LoginPort, ServerKind.Login);
-            _platformListener = Listen(PlatformPort, ServerKind.Platform);
-            _gameListener = Listen(GamePort, ServerKind.Game);
+            _loginListener = Listen(LoginPort, client => Serve(client, ServerKind.Login));
+            _platformListener = Listen(PlatformPort, client => Serve(client, ServerKind.Platform));
+            _gameListener = Listen(GamePort, client => Serve(client, ServerKind.Game));
 
-            _http = new HttpListener();
-            _http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
-            _http.Start();
-            StartThread(ServeHttp);
+            _httpListener = Listen(HttpPort, ServeHttp);
 
             _heartbeatTimer = new Timer(SendHeartbeats, null, HeartbeatInterval, HeartbeatInterval);
         }
@@ -108,17 +106,7 @@ namespace GameServer
             StopListener(_loginListener);
             StopListener(_platformListener);
             StopListener(_gameListener);
-            if (_http != null)
-            {
-                try
-                {
-                    _http.Close();
-                }
-                catch (Exception)
-                {
-                }
-                _http = null;
-            }
+            StopListener(_httpListener);
             List<Connection> open;
             lock (_lock)
             {
@@ -176,12 +164,13 @@ namespace GameServer
 
         #region Connections
 
-        private TcpListener Listen(int port, ServerKind kind)
+        /// <summary>Listens on 127.0.0.1 at the port; each client accepted is served on its own thread.</summary>
+        private TcpListener Listen(int port, Action<TcpClient> serve)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
-            StartThread(() => Accept(listener, kind));
+            StartThread(() => Accept(listener, serve));
             return listener;
         }
 
@@ -200,7 +189,7 @@ namespace GameServer
             thread.Start();
         }
 
-        private void Accept(TcpListener listener, ServerKind kind)
+        private void Accept(TcpListener listener, Action<TcpClient> serve)
         {
             while (!_stopped)
             {
@@ -213,22 +202,22 @@ namespace GameServer
                 {
                     return;
                 }
-                Connection c = new Connection(kind, client);
-                lock (_lock)
-                {
-                    if (_stopped)
-                    {
-                        c.Close();
-                        return;
-                    }
-                    _connections.Add(c);
-                }
-                StartThread(() => Serve(c));
+                StartThread(() => serve(client));
             }
         }
 
-        private void Serve(Connection c)
+        private void Serve(TcpClient client, ServerKind kind)
         {
+            Connection c = new Connection(kind, client);
+            lock (_lock)
+            {
+                if (_stopped)
+                {
+                    c.Close();
+                    return;
+                }
+                _connections.Add(c);
+            }
             uint type, id, accountId;
             byte[] body;
             while (!_stopped && c.ReadFrame(out type, out id, out accountId, out body))
@@ -351,37 +340,39 @@ namespace GameServer
 
         #endregion
 
-        #region The announcement page and the version list
+        #region The web pages: the announcement and the version list
 
-        private void ServeHttp()
+        /// <summary>
+        /// Answers one HTTP request: the asset server's version list (UpdateVersionManager reads
+        /// it) for its path, the announcement for any other.
+        /// </summary>
+        private void ServeHttp(TcpClient client)
         {
-            HttpListener http = _http;
-            while (!_stopped)
+            try
             {
-                HttpListenerContext context;
-                try
+                using (client)
                 {
-                    context = http.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                try
-                {
-                    string text = context.Request.Url.AbsolutePath.EndsWith("/" + GlobalConst.ASSETSLISTNAME)
+                    NetworkStream stream = client.GetStream();
+                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    string request = reader.ReadLine() ?? string.Empty;
+                    string line;
+                    while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+                    {
+                    }
+                    string[] parts = request.Split(' ');
+                    string path = parts.Length > 1 ? parts[1] : string.Empty;
+                    string text = path.EndsWith("/" + GlobalConst.ASSETSLISTNAME)
                         ? "<AssetsList><Version>" + NewestVersion + "</Version><DownLoadUrl>" + DownLoadUrl + "</DownLoadUrl></AssetsList>"
                         : Announcement ?? string.Empty;
                     byte[] body = Encoding.UTF8.GetBytes(text);
-                    context.Response.StatusCode = 200;
-                    context.Response.ContentType = "text/plain; charset=utf-8";
-                    context.Response.ContentLength64 = body.Length;
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
+                    byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: "
+                        + body.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(body, 0, body.Length);
                 }
-                catch (Exception)
-                {
-                }
+            }
+            catch (Exception)
+            {
             }
         }
 
