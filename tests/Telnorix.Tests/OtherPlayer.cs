@@ -12,18 +12,19 @@ using System.Threading;
 public sealed class OtherPlayer : IDisposable
 {
     private readonly Process _process;
+    private readonly string _folder;
     private readonly StringBuilder _output = new StringBuilder();
 
     public OtherPlayer(GameServer.StandInServer server)
     {
         string player = Path.Combine(AppContext.BaseDirectory, "Player.dll");
-        string folder = Path.Combine(Path.GetTempPath(), "telnorix-other-player-" + Guid.NewGuid().ToString("N"));
+        _folder = Path.Combine(Path.GetTempPath(), "telnorix-other-player-" + Guid.NewGuid().ToString("N"));
         ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + player + "\"")
         {
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
             RedirectStandardError = true,
-            WorkingDirectory = Directory.CreateDirectory(folder).FullName
+            WorkingDirectory = Directory.CreateDirectory(_folder).FullName
         };
         start.Environment["WWW_HOSTS"] = "203.0.113.10=127.0.0.1:" + server.HttpPort;
         _process = Process.Start(start);
@@ -106,5 +107,6 @@ public sealed class OtherPlayer : IDisposable
         {
         }
         _process.Dispose();
+        Directory.Delete(_folder, true);
     }
 }

@@ -109,6 +109,34 @@ public class RoomJobTests : System.IDisposable
     }
 
     [Fact]
+    public void TheHostStartsAndBothPlayersLoadTheBoard()
+    {
+        using (OtherPlayer bob = AnaHostsAndBobJoins())
+        {
+            // Not before every guest is ready, and not with fewer diamonds than the room needs.
+            TestClient.Tap("RoomUI/Button/Begin");
+            bob.Send("tap RoomUI/Button/Begin");
+            TestClient.RunUntil(() => Shows(Seats + "Role2/Tips/prepare: bersiap-Siap"), 5f, "Bob ready");
+            _server.SetDiamonds("ANA", 50);
+            TestClient.Tap("RoomUI/Button/Begin");
+            TestClient.RunUntil(() => Shows("Berlian tidak cukup"), 5f, "the hint");
+            Assert.Equal("RoomState", TestClient.CurrentState());
+
+            _server.SetDiamonds("ANA", 5000);
+            TestClient.Tap("RoomUI/Button/Begin");
+            TestClient.RunUntil(() => TestClient.IsOpen("GameUI") && Shows("Playername: Bob"), 10f, "the board");
+            Assert.Contains("Playername: Ana", TestClient.Show());
+            Assert.False(TestClient.IsOpen("RoomUI"));
+            Assert.Equal("GameState", TestClient.CurrentState());
+            Assert.Equal("GameScene2", MonoSingleton<SceneManager>.Instance.NowSceneName);
+            Assert.Contains("Playername: Ana", bob.Until("show", "== GameUI"));
+
+            Assert.Equal(2, _server.ReceivedOf<RoomAction>().Count(a => a.type == ActionType.AT_START));
+            Assert.Equal(2, _server.Received.Where(m => m.Kind == GameServer.ServerKind.Game && m.Id == 274).Select(m => m.AccountId).Distinct().Count());
+        }
+    }
+
+    [Fact]
     public void TooFewDiamondsForTheRoomKeepThePlayerInTheHall()
     {
         // Ana has 5,000 diamonds; the master room needs 10,000.
