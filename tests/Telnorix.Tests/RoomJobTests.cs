@@ -44,11 +44,19 @@ public class RoomJobTests : System.IDisposable
         TestClient.Tap(Hall + "item01/BG");
         TestClient.RunUntil(() => TestClient.IsOpen("RoomUI"), 5f, "the room");
         OtherPlayer bob = new OtherPlayer(_server);
-        bob.LogIn("bob", "secret");
-        bob.Send("tap " + Hall + "item01/BG");
-        bob.Until("show", Seats + "Role2/Rolename: Bob");
-        TestClient.RunUntil(() => TestClient.Show().Contains(Seats + "Role2/Rolename: Bob"), 5f, "Bob's seat");
-        return bob;
+        try
+        {
+            bob.LogIn("bob", "secret");
+            bob.Send("tap " + Hall + "item01/BG");
+            bob.Until("show", Seats + "Role2/Rolename: Bob");
+            TestClient.RunUntil(() => Shows(Seats + "Role2/Rolename: Bob"), 5f, "Bob's seat");
+            return bob;
+        }
+        catch (System.Exception)
+        {
+            bob.Dispose();
+            throw;
+        }
     }
 
     private static bool Shows(string text)
