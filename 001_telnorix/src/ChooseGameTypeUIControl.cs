@@ -207,6 +207,7 @@ public class ChooseGameTypeUIControl : UIBase
 
     public void EnterRoom()
     {
+        Singleton<ChooseGameTypeModule>.Instance.EnterRoom(Singleton<GameModule>.Instance.GameType);
     }
 
     /// <summary>
