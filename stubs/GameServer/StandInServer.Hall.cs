@@ -210,6 +210,22 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// Records a game the account finished: the room kind it played (an EnterGameData ID) and
+        /// the money it won or lost; the history's game list shows it.
+        /// </summary>
+        public void RecordGame(string name, uint gameType, int money)
+        {
+            lock (_lock)
+            {
+                GameRecord record = new GameRecord();
+                record.time = Now();
+                record.game_type = gameType;
+                record.money = money;
+                AccountByName(name).GameRecords.Add(record);
+            }
+        }
+
         #endregion
     }
 }

@@ -186,6 +186,8 @@ namespace GameServer
             b.diamond = account.Diamonds;
             b.online = 1;
             b.modify_status = account.HasCharacter ? 1 : 0;
+            // Chat, and the emoticon shop with it, is open to every character.
+            b.chat_switch = 1;
             b.emoticons.AddRange(account.Emoticons);
             b.b_wardrobe = WardrobeOf(account);
 
@@ -263,9 +265,9 @@ namespace GameServer
         #region Operator calls
 
         /// <summary>
-        /// Registers an account as the registration form would (bank BCA "1234567890", security
-        /// question "Q" answered "A"); with a character name it also has its character, so its
-        /// log-in goes straight to the hall.
+        /// Registers an account as the registration form would (province Bali, city Denpasar, bank
+        /// BCA "1234567890", the form's first security question answered "A"); with a character
+        /// name it also has its character, so its log-in goes straight to the hall.
         /// </summary>
         public void AddAccount(string name, string password, string charName = null, int diamonds = 0)
         {
@@ -277,10 +279,12 @@ namespace GameServer
                 info.real_name = name;
                 info.email = name.ToLowerInvariant() + "@mail.example";
                 info.telephone = "081234567890";
+                info.province = "Bali";
+                info.city = "Denpasar";
                 info.bank_name = "BCA";
                 info.bank_accname = name;
                 info.bank_account = "1234567890";
-                info.secret_question = "Q";
+                info.secret_question = MenuConfig.PertanyaanName[0];
                 info.secret_answer = "A";
                 Account account = AddAccount(info);
                 account.Diamonds = diamonds;
