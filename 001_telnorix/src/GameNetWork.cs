@@ -469,10 +469,10 @@ public class GameNetWork
         {
             map.ActiveCeil = map.GetCeil(opt.land_id);
         }
-        else if (isLocal && (opt.opt == PromptPlayerOpt.PromptOpt.BUY_LAND || opt.opt == PromptPlayerOpt.PromptOpt.BUY_PARK || opt.opt == PromptPlayerOpt.PromptOpt.PREEMPT_LAND))
+        if (MissingSquare(map, opt, isLocal))
         {
-            // No square in the scene to show the land's offer on: it stays unanswered until the
-            // turn's time runs out.
+            // No square in the scene to show it on: a choice stays unanswered until the turn's
+            // time runs out.
             return;
         }
         switch (opt.opt)
@@ -597,6 +597,40 @@ public class GameNetWork
         }
     }
 
+    /// <summary>
+    /// Whether the prompt is shown by a square the scene does not hold: the land offered to the
+    /// local player, or the special square whose action shows it.
+    /// </summary>
+    private static bool MissingSquare(Map map, PromptPlayerOpt opt, bool isLocal)
+    {
+        switch (opt.opt)
+        {
+            case PromptPlayerOpt.PromptOpt.BUY_LAND:
+            case PromptPlayerOpt.PromptOpt.BUY_PARK:
+            case PromptPlayerOpt.PromptOpt.PREEMPT_LAND:
+                return isLocal && map.GetCeil(opt.land_id) == null;
+            case PromptPlayerOpt.PromptOpt.CHOOSE_JAIL_BREAK:
+            case PromptPlayerOpt.PromptOpt.ENTER_PRISON:
+                return map.PrisonCeil == null;
+            case PromptPlayerOpt.PromptOpt.HOLD_OLYMPIC:
+                return map.OlympicCeil == null;
+            case PromptPlayerOpt.PromptOpt.ENTER_START:
+                return map.StartCeil == null;
+            case PromptPlayerOpt.PromptOpt.PASS_START:
+                return isLocal && map.StartCeil == null;
+            case PromptPlayerOpt.PromptOpt.PAY_TAX:
+                return map.RevenueCeil == null;
+            case PromptPlayerOpt.PromptOpt.DONATION_CITY:
+            case PromptPlayerOpt.PromptOpt.ROOT:
+            case PromptPlayerOpt.PromptOpt.ROB:
+                return map.ChanceCeil == null;
+            case PromptPlayerOpt.PromptOpt.FLY_TO:
+            case PromptPlayerOpt.PromptOpt.ENTER_AIRPORT:
+                return map.AirportCeil == null;
+        }
+        return false;
+    }
+
     public void OnSyncPlayerCash(uint type, MemoryStream msg, uint accountid, uint length)
     {
         SyncPlayerCash notice = Serializer.Deserialize<SyncPlayerCash>(msg);
@@ -662,7 +696,10 @@ public class GameNetWork
         switch (notice.tips)
         {
             case NotifyShowTips.ShowTips.JAIL_BREAK_FAIL:
-                (Game.GMap.PrisonCeil.Action as PrisonAction).EscapeFailed(notice);
+                if (Game.GMap.PrisonCeil != null)
+                {
+                    (Game.GMap.PrisonCeil.Action as PrisonAction).EscapeFailed(notice);
+                }
                 break;
             case NotifyShowTips.ShowTips.READY_THREE_COLORS:
             case NotifyShowTips.ShowTips.READY_ONE_AREA:
@@ -696,8 +733,8 @@ public class GameNetWork
     {
         NotifyPlayerJailBreak notice = Serializer.Deserialize<NotifyPlayerJailBreak>(msg);
         PlayerController player = Game.GGameRule.GetPlayerByID(notice.player_id);
-        PrisonAction prison = Game.GMap.PrisonCeil.Action as PrisonAction;
-        if (player == null)
+        PrisonAction prison = Game.GMap.PrisonCeil == null ? null : Game.GMap.PrisonCeil.Action as PrisonAction;
+        if (player == null || prison == null)
         {
             return;
         }
@@ -717,12 +754,19 @@ public class GameNetWork
 
     public void OnNotifyPlayerStartMiniGame(uint type, MemoryStream msg, uint accountid, uint length)
     {
-        (Game.GMap.GameCeil.Action as GameAction).StartGame(Serializer.Deserialize<NotifyPlayerStartMiniGame>(msg));
+        if (Game.GMap.GameCeil != null)
+        {
+            (Game.GMap.GameCeil.Action as GameAction).StartGame(Serializer.Deserialize<NotifyPlayerStartMiniGame>(msg));
+        }
     }
 
     public void OnSyncPlayerOptMiniGame(uint type, MemoryStream msg, uint accountid, uint length)
     {
         SyncPlayerOptMiniGame notice = Serializer.Deserialize<SyncPlayerOptMiniGame>(msg);
+        if (Game.GMap.GameCeil == null)
+        {
+            return;
+        }
         GameAction game = Game.GMap.GameCeil.Action as GameAction;
         switch (notice.opt)
         {

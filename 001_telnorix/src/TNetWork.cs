@@ -89,6 +89,7 @@ public class TNetWork
         }
     }
 
+    /// <summary>Closes the connection; the frames it read that were not handed on yet are dropped.</summary>
     public void Closed()
     {
         _connected = false;
@@ -97,6 +98,10 @@ public class TNetWork
             _client.Close();
             _client = null;
             _stream = null;
+        }
+        Packet dropped;
+        while (_received.TryDequeue(out dropped))
+        {
         }
     }
 
@@ -115,7 +120,7 @@ public class TNetWork
             while (ReadFully(stream, header))
             {
                 byte[] body = new byte[ReadUInt(header, 0)];
-                if (!ReadFully(stream, body))
+                if (!ReadFully(stream, body) || client != _client)
                 {
                     break;
                 }

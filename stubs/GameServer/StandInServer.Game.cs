@@ -542,17 +542,18 @@ namespace GameServer
 
         /// <summary>
         /// A player leaving is out of the match and of its room (the others' clients are told when
-        /// they are back); its lands are free again.
+        /// they are back); its lands are free again. One already bankrupt only leaves.
         /// </summary>
         private void LeaveMatch(Match match, MatchPlayer player)
         {
+            player.Account.Match = null;
             if (player.Out)
             {
+                LeaveRoom(player.Account, ActionType.AT_EXIT);
                 return;
             }
             GoOut(match, player);
             BroadcastGame(match, GameNetWork.SYNC_PLAYER_CASH, CashNotice(match));
-            player.Account.Match = null;
             LeaveRoom(player.Account, ActionType.AT_EXIT);
             if (match.Active == player || match.InPlay.Count <= 1)
             {
@@ -740,7 +741,8 @@ namespace GameServer
         private static GameStepRecord Step(Match match, MatchPlayer player, GameStepRecord.GameStepType type)
         {
             GameStepRecord step = new GameStepRecord();
-            step.bout_id = match.Bout;
+            // The rounds counted from 0 (the client's log shows them from 1).
+            step.bout_id = match.Bout - 1;
             step.accid = player.Account.Id;
             step.type = type;
             match.Steps.Add(step);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using telnorix.proto.msg;
@@ -9,6 +10,7 @@ using Xunit;
 /// The jobs of the match that need no square of the board, each played as Ana taps her way in the
 /// test's own client and Bob (the wire bot of MatchSetup) plays his turns: the game scene is the
 /// blank placeholder, so there are no squares to walk on and pieces are put where the server says.
+/// Only the match log, whose lines name the squares reached, is read with the board placed.
 /// </summary>
 public class MatchJobTests : IDisposable
 {
@@ -40,6 +42,27 @@ public class MatchJobTests : IDisposable
         }
         TestClient.Tap(Screen + "OrderCard/1");
         _match.UntilAnasTurn();
+    }
+
+    /// <summary>
+    /// The board for the one job whose first-commit screen reads squares (the match log names
+    /// them): a "Ceils" object holding a Ceil for each square 1..32, as the game scene holds them.
+    /// </summary>
+    private static void PlaceSquares()
+    {
+        GameObject ceils = new GameObject("Ceils");
+        for (int i = 1; i <= 32; i++)
+        {
+            GameObject square = new GameObject("Ceil" + i);
+            square.transform.parent = ceils.transform;
+            square.AddComponent<Ceil>().CeilId = i;
+        }
+    }
+
+    /// <summary>The requests of one class the server received from Ana.</summary>
+    private List<T> AnaSent<T>()
+    {
+        return _server.Received.Where(m => m.AccountId == _match.AnaId && m.Message is T).Select(m => (T)m.Message).ToList();
     }
 
     private static PlayerController Player(uint id)
@@ -86,7 +109,7 @@ public class MatchJobTests : IDisposable
         Assert.True(Shown("OrderCard/1/fanpai1"));
         TestClient.RunUntil(() => !Shown("OrderCard"), 5f, "the cards put away");
 
-        Assert.Equal(1, _server.ReceivedOf<PlayerSelectCard>()[0].card_id);
+        Assert.Equal(1, AnaSent<PlayerSelectCard>().Single().card_id);
         NotifyChooseOrderResult order = _match.BobGot<NotifyChooseOrderResult>()[0];
         Assert.Equal(new[] { _match.AnaId, _match.BobId }.OrderBy(id => id), order.orders.Select(o => o.player_id).OrderBy(id => id));
         Assert.Equal(1, order.orders.Single(o => o.player_id == _match.AnaId).card_id);
@@ -107,7 +130,7 @@ public class MatchJobTests : IDisposable
         TestClient.Tap(Screen + "Auto/Auto");
         TestClient.RunUntil(() => !Shown("Auto"), 5f, "auto-play stopped");
 
-        Assert.Equal(PlayerSetAutoType.DISABLE_AUTO, _server.ReceivedOf<PlayerSetAuto>().Single().type);
+        Assert.Equal(PlayerSetAutoType.DISABLE_AUTO, AnaSent<PlayerSetAuto>().Single().type);
         Assert.False(Player(_match.AnaId).GamePlayerData.IsAuto);
         int rolls = _match.BobGot<SyncPlayerRollResult>().Count(r => r.player_id == _match.AnaId);
         _match.UntilAnasTurn();
@@ -137,8 +160,8 @@ public class MatchJobTests : IDisposable
 
         TestClient.Tap(Screen + "BankruptTips/Loan/Sure");
         TestClient.RunUntil(() => Player(_match.AnaId).GamePlayerData.GetCash() == 18000, 5f, "the toll paid");
-        Assert.Equal(StepsToCashStrapped.REQUEST_LOAN, _server.ReceivedOf<PlayerStepsToCashStrapped>().Single().step);
-        Assert.Equal(LoanType.DIAMOND_LOAN, _server.ReceivedOf<PlayerLoan>().Single().type);
+        Assert.Equal(StepsToCashStrapped.REQUEST_LOAN, AnaSent<PlayerStepsToCashStrapped>().Single().step);
+        Assert.Equal(LoanType.DIAMOND_LOAN, AnaSent<PlayerLoan>().Single().type);
         Assert.Equal(4997, _server.Diamonds("ANA"));
         TestClient.RunUntil(() => Singleton<AccountInformatiion.MainPlayer>.Instance.DiamondNumber == 4997, 5f, "the diamonds");
         Assert.False(Shown("BankruptTips/Loan"));
@@ -160,7 +183,7 @@ public class MatchJobTests : IDisposable
         TestClient.Tap(Screen + "ChanceTips/Card/NormalButton/Sure");
         Assert.False(Shown("ChanceTips/Card"));
         TestClient.RunUntil(() => _match.BobGot<NotifyPlayerTurn>().Count > turns, 5f, "the next turn");
-        Assert.Equal(PlayerDisplayEnd.DisplayType.EVENT, _server.ReceivedOf<PlayerDisplayEnd>().Single().type);
+        Assert.Equal(PlayerDisplayEnd.DisplayType.EVENT, AnaSent<PlayerDisplayEnd>().Single().type);
         Assert.Equal(_match.BobId, _match.BobGot<NotifyPlayerTurn>()[turns].player_id);
     }
 
@@ -185,7 +208,7 @@ public class MatchJobTests : IDisposable
         TestClient.Tap(Screen + "ChanceTips/Card/UsePropButton/UseCard");
         TestClient.RunUntil(() => Player(_match.AnaId).GamePlayerData.GetCash() == cash - 50000, 5f, "half the toll paid");
 
-        Assert.Equal(PlayerUseCardOpt.UseCardOpt.USE_CARD, _server.ReceivedOf<PlayerUseCardOpt>().Single().opt);
+        Assert.Equal(PlayerUseCardOpt.UseCardOpt.USE_CARD, AnaSent<PlayerUseCardOpt>().Single().opt);
         Assert.Equal(0, Player(_match.AnaId).GamePlayerData.MyCardID);
         Assert.False(Singleton<GameModule>.Instance.GMap.Player1Card.activeSelf);
         Assert.False(Shown("ChanceTips/Card"));
@@ -205,5 +228,70 @@ public class MatchJobTests : IDisposable
         Assert.Contains("MsgRecordsItems/Stretch/Girl/item000", screen);
         Assert.Contains("Ana：Ayo main!", screen);
         Assert.Contains("GameUI/PlayerMsg/PlayerMsg1/BubbleChatItem/Text: Ayo main!", screen);
+    }
+
+    [Fact]
+    public void TheMatchLogListsTheStepsPlayedSoFar()
+    {
+        _match = MatchSetup.ToOrderCards(_server, PlaceSquares);
+        _match.BobDice.Enqueue(new[] { 1, 1 });
+        TestClient.Tap(Screen + "OrderCard/1");
+        AnaRolls(4);
+        TestClient.RunUntil(() => Shown("CityTips/OccupyBuild/Cancel"), 5f, "Ana's offer of Jayapura");
+        TestClient.Tap(Screen + "CityTips/OccupyBuild/Cancel");
+        TestClient.RunUntil(() => _match.BobGot<SyncPlayerRollResult>().Any(r => r.player_id == _match.BobId), 5f, "Bob's roll");
+        _match.UntilAnasTurn();
+
+        TestClient.Tap(Screen + "GameRecordButton");
+        const string Rows = "GameRecordPanel/GameRecordScrollView/GameRecordTable/";
+        TestClient.RunUntil(() => Shown(Rows + "GameRecordComponent_001"), 5f, "the match log");
+
+        GameStepRecordsReq asked = AnaSent<GameStepRecordsReq>().Single();
+        Assert.Equal(Singleton<GameModule>.Instance.GameRecID, asked.rec_id);
+        string[] rows = { Label(Rows + "GameRecordComponent_000"), Label(Rows + "GameRecordComponent_001") };
+        string ana = rows.Single(r => r.Contains("Ana"));
+        string bob = rows.Single(r => r.Contains("Bob"));
+        Assert.Contains("4 melempar mencapai [ff0000] Jayapura [-]", ana);
+        Assert.Contains("2 melempar mencapai [ff0000] Kupang [-]", bob);
+        Assert.StartsWith("[FFFF00]R 1[-]: ", ana);
+
+        TestClient.Tap(Screen + Rows.Replace("GameRecordScrollView/GameRecordTable/", "CloseButton"));
+        Assert.False(Shown("GameRecordPanel"));
+    }
+
+    [Fact]
+    public void ABankruptPlayerQuitsTheMatchBackToTheHall()
+    {
+        _server.MatchCash = 30000;
+        _server.MatchRounds = 5;
+        _match = MatchSetup.ToOrderCards(_server, null, true);
+        foreach (MatchSetup bot in new[] { _match, _match.Cara })
+        {
+            bot.BobDice.Enqueue(new[] { 2, 2 });
+            bot.BobDice.Enqueue(new[] { 1, 2 });
+            bot.BobDice.Enqueue(new[] { 1, 2 });
+        }
+        TestClient.Tap(Screen + "OrderCard/1");
+        _match.UntilAnasTurn();
+        // Kupang with all three buildings: a toll of 192,000, beyond a loan of 30,000 too.
+        _server.GiveLand("BOB", 3, 1, 2, 3);
+        AnaRolls(2);
+        TestClient.RunUntil(() => Shown("BankruptTips/BankruptTips"), 5f, "the choice of how to pay");
+
+        TestClient.Tap(Screen + "BankruptTips/BankruptTips/PC");
+        TestClient.RunUntil(() => Shown("PlayerMsg/PlayerMsg1/Quit"), 5f, "the quit button");
+        Assert.Equal(StepsToCashStrapped.REQUEST_BANKRUPT, AnaSent<PlayerStepsToCashStrapped>().Single().step);
+        Assert.True(Player(_match.AnaId).GamePlayerData.IsBankrupt);
+
+        TestClient.Tap(Screen + "PlayerMsg/PlayerMsg1/Quit");
+        TestClient.RunUntil(() => TestClient.IsOpen("HallUI"), 10f, "the hall");
+        Assert.Equal("HallState", TestClient.CurrentState());
+        Assert.False(TestClient.IsOpen("GameUI"));
+        Assert.Equal(Singleton<GameModule>.Instance.GameType, AnaSent<PlayerLeaveGame>().Single().game_type);
+
+        TestClient.RunUntil(() => _match.BobGot<NotifyGameResult>().Count == 1, 10f, "the match played on to its last round");
+        NotifyGameResult result = _match.BobGot<NotifyGameResult>()[0];
+        Assert.Equal(NotifyGameResult.WinType.MORE_TREASURE, result.wintype);
+        Assert.Equal(1, result.result.Single(r => r.accid == _match.AnaId).bankrupt);
     }
 }

@@ -13,7 +13,8 @@ using telnorix.proto.msg;
 /// TCP: he logs in, joins and readies, enters the game server and then answers it on a thread of
 /// his own: he picks a free turn-order card after Ana, rolls on his turns, reports his piece at
 /// its square, declines every offer by ending the turn (the squares' questions too, see
-/// BobLeaves), acknowledges a chance card and leaves a prop card.
+/// BobLeaves), acknowledges a chance card and leaves a prop card. A match set up for three has
+/// Cara too, a bot like Bob (a MatchSetup of her own) who picks her card after his.
 /// </summary>
 public sealed class MatchSetup : IDisposable
 {
@@ -40,21 +41,30 @@ public sealed class MatchSetup : IDisposable
     /// </summary>
     public readonly HashSet<PromptPlayerOpt.PromptOpt> BobLeaves = new HashSet<PromptPlayerOpt.PromptOpt>();
 
+    /// <summary>The third player, in a match set up for three.</summary>
+    public MatchSetup Cara;
+
+    /// <summary>The bot's account, and the player whose turn-order pick it waits for before its own.</summary>
+    private readonly string _account;
+    private uint _pickAfter;
+
     private Wire _platform;
     private Wire _game;
     private bool _bobPicked;
     private readonly List<int> _picked = new List<int>();
 
-    private MatchSetup(GameServer.StandInServer server)
+    private MatchSetup(GameServer.StandInServer server, string account = "BOB")
     {
         Server = server;
+        _account = account;
     }
 
     /// <summary>
-    /// Ana and Bob in a started match, the turn-order cards shown on Ana's screen. placeBoard, if
-    /// given, puts the board in the game scene once it is loaded, before the game reads it.
+    /// Ana and Bob (and Cara, withCara) in a started match, the turn-order cards shown on Ana's
+    /// screen. placeBoard, if given, puts the board in the game scene once it is loaded, before the
+    /// game reads it.
     /// </summary>
-    public static MatchSetup ToOrderCards(GameServer.StandInServer server, Action placeBoard = null)
+    public static MatchSetup ToOrderCards(GameServer.StandInServer server, Action placeBoard = null, bool withCara = false)
     {
         MatchSetup match = new MatchSetup(server);
         server.AddAccount("ANA", "secret", "Ana", 5000);
@@ -70,13 +80,27 @@ public sealed class MatchSetup : IDisposable
 
         match.BobJoins(1);
         TestClient.RunUntil(() => TestClient.Show().Contains("Role2/Tips/prepare"), 5f, "Bob ready");
+        if (withCara)
+        {
+            server.AddAccount("CARA", "secret", "Cara", 5000);
+            match.Cara = new MatchSetup(server, "CARA");
+            match.Cara.BobJoins(1);
+            TestClient.RunUntil(() => TestClient.Show().Contains("Role3/Tips/prepare"), 5f, "Cara ready");
+        }
         TestClient.Tap("RoomUI/Button/Begin");
         if (placeBoard != null)
         {
             TestClient.RunUntil(() => UnityEngine.Application.loadedLevelName.StartsWith("GameScene"), 10f, "the game scene");
             placeBoard();
         }
+        match._pickAfter = match.AnaId;
         match.BobEntersTheGame();
+        if (withCara)
+        {
+            match.Cara.AnaId = match.AnaId;
+            match.Cara._pickAfter = match.BobId;
+            match.Cara.BobEntersTheGame();
+        }
         TestClient.RunUntil(() => TestClient.CurrentState() == "GameState" && TestClient.Find(Screen + "OrderCard/1") != null, 20f, "the turn-order cards");
         return match;
     }
@@ -123,7 +147,7 @@ public sealed class MatchSetup : IDisposable
     {
         using (Wire login = new Wire(Server.LoginPort))
         {
-            login.Send(272, 0, new QuestCDKey { cdkey = "BOB", password = "secret" });
+            login.Send(272, 0, new QuestCDKey { cdkey = _account, password = "secret" });
             QuestCDKeyResp key = login.Expect<QuestCDKeyResp>(273);
             BobId = key.acc_id;
             _platform = new Wire(Server.PlatformPort);
@@ -184,7 +208,7 @@ public sealed class MatchSetup : IDisposable
         if (notice is SyncPlayerChooseOrder)
         {
             _picked.Add(((SyncPlayerChooseOrder)notice).card_id);
-            if (!_bobPicked && ((SyncPlayerChooseOrder)notice).player_id != BobId)
+            if (!_bobPicked && ((SyncPlayerChooseOrder)notice).player_id == _pickAfter)
             {
                 _bobPicked = true;
                 int card = 1;
@@ -303,6 +327,10 @@ public sealed class MatchSetup : IDisposable
 
     public void Dispose()
     {
+        if (Cara != null)
+        {
+            Cara.Dispose();
+        }
         if (_game != null)
         {
             _game.Dispose();
