@@ -168,6 +168,26 @@ public class MatchJobTests : IDisposable
     }
 
     [Fact]
+    public void ADeclinedLoanAsksAgainHowToPay()
+    {
+        _server.MatchCash = 30000;
+        ToAnasTurn();
+        _server.GiveLand("BOB", 3, 1);
+        AnaRolls(2);
+        TestClient.RunUntil(() => Shown("BankruptTips/BankruptTips"), 5f, "the choice of how to pay");
+        TestClient.Tap(Screen + "BankruptTips/BankruptTips/DK");
+        TestClient.RunUntil(() => Shown("BankruptTips/Loan"), 5f, "the loan's terms");
+
+        TestClient.Tap(Screen + "BankruptTips/Loan/Cancel");
+        Assert.False(Shown("BankruptTips/Loan"));
+        TestClient.RunUntil(() => Shown("BankruptTips/BankruptTips"), 5f, "the choice again");
+        Assert.Equal(new[] { StepsToCashStrapped.REQUEST_LOAN, StepsToCashStrapped.REQUEST_CANCEL }, AnaSent<PlayerStepsToCashStrapped>().Select(s => s.step));
+        Assert.Empty(AnaSent<PlayerLoan>());
+        Assert.Equal(30000, Player(_match.AnaId).GamePlayerData.GetCash());
+        Assert.Equal(5000, _server.Diamonds("ANA"));
+    }
+
+    [Fact]
     public void AChanceCardDrawnIsShownAndAcknowledged()
     {
         _server.ChanceCards.Add(30003);
