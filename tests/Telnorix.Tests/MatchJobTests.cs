@@ -104,13 +104,14 @@ public class MatchJobTests : IDisposable
     {
         _match = MatchSetup.ToOrderCards(_server);
 
+        Assert.False(Shown("OrderCard/1/fanpai1"));
         TestClient.Tap(Screen + "OrderCard/1");
-        TestClient.RunUntil(() => _match.BobGot<NotifyChooseOrderResult>().Count == 1, 5f, "the turn order");
-        Assert.True(Shown("OrderCard/1/fanpai1"));
+        TestClient.RunUntil(() => Shown("OrderCard/1/fanpai1"), 5f, "Ana's card marked hers");
         TestClient.RunUntil(() => !Shown("OrderCard"), 5f, "the cards put away");
+        TestClient.RunUntil(() => _match.BobGot<NotifyPlayerTurn>().Count > 0, 5f, "the first turn");
 
         Assert.Equal(1, AnaSent<PlayerSelectCard>().Single().card_id);
-        NotifyChooseOrderResult order = _match.BobGot<NotifyChooseOrderResult>()[0];
+        NotifyChooseOrderResult order = _match.BobGot<NotifyChooseOrderResult>().Single();
         Assert.Equal(new[] { _match.AnaId, _match.BobId }.OrderBy(id => id), order.orders.Select(o => o.player_id).OrderBy(id => id));
         Assert.Equal(1, order.orders.Single(o => o.player_id == _match.AnaId).card_id);
         Assert.Equal(order.orders[0].player_id, _match.BobGot<NotifyPlayerTurn>()[0].player_id);
@@ -197,7 +198,7 @@ public class MatchJobTests : IDisposable
         TestClient.RunUntil(() => Shown("ChanceTips/Card/NormalButton/Sure"), 5f, "the chance card");
         Assert.Equal("Bonus", Label("ChanceTips/Card/CardName"));
         Assert.Equal("Collect 100,000\nfrom the bank.", Label("ChanceTips/Card/CardIntroduce"));
-        Assert.Contains(_match.BobGot<NotifyPlayerTriggerEvent>(), e => e.player_id == _match.AnaId && e.item_id == 30003);
+        TestClient.RunUntil(() => _match.BobGot<NotifyPlayerTriggerEvent>().Any(e => e.player_id == _match.AnaId && e.item_id == 30003), 5f, "Bob shown Ana's card");
 
         int turns = _match.BobGot<NotifyPlayerTurn>().Count;
         TestClient.Tap(Screen + "ChanceTips/Card/NormalButton/Sure");
