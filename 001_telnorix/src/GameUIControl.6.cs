@@ -314,9 +314,9 @@ public partial class GameUIControl : UIBase
         {
             return;
         }
-        Singleton<GameModule>.Instance.QuitGame();
-        // The verify message is sent after QuitGame.
+        // The verify message goes out before QuitGame closes the game connection.
         Singleton<GameModule>.Instance.GNetWork.SendVerifyGameResult(1u);
+        Singleton<GameModule>.Instance.QuitGame();
     }
     public void ShowWinEffect()
     {

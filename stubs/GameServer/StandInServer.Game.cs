@@ -588,7 +588,7 @@ namespace GameServer
         /// <summary>
         /// Ranks the players by capital (cash and lands); the first still in wins. Each gets the
         /// cash it won or lost in diamonds at the room kind's rate (never more than it has), a game
-        /// record, and the room is open for the next match.
+        /// record, and leaves the room.
         /// </summary>
         private void EndMatch(Match match, NotifyGameResult.WinType winType)
         {
@@ -627,6 +627,15 @@ namespace GameServer
             match.Room.Started = false;
             match.Room.Ready.Clear();
             _matches.Remove(match);
+            // The room breaks up: each player is told of its own exit, which the client keeps
+            // during the match and acts on back in the hall (RoomModule.Kicked).
+            foreach (MatchPlayer p in ranked)
+            {
+                if (p.Account.Room == match.Room)
+                {
+                    LeaveRoom(p.Account, ActionType.AT_EXIT);
+                }
+            }
         }
 
         private static int CityPrice(LandDate land, int part)

@@ -408,8 +408,8 @@ public class SquareJobTests : IDisposable
         Assert.True(Shown("SettleMent/SettleMentSingle/GameResultWin"));
 
         TestClient.Tap(Screen + "SettleMent/SettleMentSingle/Sure");
-        TestClient.RunUntil(() => Application.loadedLevelName == "HallScene", 10f, "the hall's scene");
+        TestClient.RunUntil(() => TestClient.CurrentState() == "HallState" && TestClient.IsOpen("HallUI"), 10f, "the hall");
         Assert.False(TestClient.IsOpen("GameUI"));
-        Assert.True(TestClient.IsOpen("RoleMessageUI"));
+        Assert.Single(_server.ReceivedOf<VerifyGameResult>());
     }
 }
