@@ -89,36 +89,4 @@ public class AirportAction : CeilAction
         UISystem.Instance.GameUI.CloseAairporttips();
         GameModule.Instance.GNetWork.SendPlayerFlyTo(ceilId);
     }
-
-    public override void ShowActiveEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = true;
-        }
-    }
-
-    public override void CloseActiveEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = false;
-        }
-    }
-
-    public override void ShowSelectedEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/SelectedEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/SelectedEffect").gameObject.SetActive(true);
-        }
-    }
-
-    public override void CloseSelectedEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/SelectedEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/SelectedEffect").gameObject.SetActive(false);
-        }
-    }
 }

@@ -26,11 +26,67 @@ public abstract class CeilAction
     /// </summary>
     public abstract void Trigger();
 
-    public abstract void ShowActiveEffect();
+    /// <summary>The square's glow, where its scene object has one.</summary>
+    public virtual void ShowActiveEffect()
+    {
+        SetActiveEffect(true);
+    }
 
-    public abstract void CloseActiveEffect();
+    public virtual void CloseActiveEffect()
+    {
+        SetActiveEffect(false);
+    }
 
-    public abstract void ShowSelectedEffect();
+    /// <summary>The mark of a square picked on the board, where its scene object has one.</summary>
+    public virtual void ShowSelectedEffect()
+    {
+        SetChildActive("DoubleEffect/SelectedEffect", true);
+    }
 
-    public abstract void CloseSelectedEffect();
+    public virtual void CloseSelectedEffect()
+    {
+        SetChildActive("DoubleEffect/SelectedEffect", false);
+    }
+
+    private void SetActiveEffect(bool emit)
+    {
+        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
+        {
+            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = emit;
+        }
+    }
+
+    protected void SetChildActive(string path, bool active)
+    {
+        if (CeilTransform.FindChild(path))
+        {
+            CeilTransform.FindChild(path).gameObject.SetActive(active);
+        }
+    }
+
+    /// <summary>
+    /// A land's toll as the map's special lands change it: the Olympics city's is multiplied, the
+    /// power-cut city's is nothing, the sandstorm city's is halved, the discount city's is 70%.
+    /// </summary>
+    protected int SpecialToll(int toll)
+    {
+        Map map = GameModule.Instance.GMap;
+        if (map.OlympicCity == this)
+        {
+            toll *= GameModule.Instance.OlympicFactor;
+        }
+        if (map.FreeTollCity == this)
+        {
+            toll = 0;
+        }
+        if (map.HalfTollCity == this)
+        {
+            toll /= 2;
+        }
+        if (map.ThirtyPercentOffTollCity == this)
+        {
+            toll = toll * 7 / 10;
+        }
+        return toll;
+    }
 }

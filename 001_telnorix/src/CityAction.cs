@@ -138,24 +138,7 @@ public class CityAction : CeilAction
                 toll += Toll[i];
             }
         }
-        Map map = GameModule.Instance.GMap;
-        if (map.OlympicCity == this)
-        {
-            toll *= GameModule.Instance.OlympicFactor;
-        }
-        if (map.FreeTollCity == this)
-        {
-            toll = 0;
-        }
-        if (map.HalfTollCity == this)
-        {
-            toll /= 2;
-        }
-        if (map.ThirtyPercentOffTollCity == this)
-        {
-            toll = toll * 7 / 10;
-        }
-        return toll;
+        return SpecialToll(toll);
     }
 
     /// <summary>
@@ -169,39 +152,5 @@ public class CityAction : CeilAction
     public void CloseSellLandTips()
     {
         SetChildActive("SellLandTips", false);
-    }
-
-    public override void ShowActiveEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = true;
-        }
-    }
-
-    public override void CloseActiveEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = false;
-        }
-    }
-
-    public override void ShowSelectedEffect()
-    {
-        SetChildActive("DoubleEffect/SelectedEffect", true);
-    }
-
-    public override void CloseSelectedEffect()
-    {
-        SetChildActive("DoubleEffect/SelectedEffect", false);
-    }
-
-    private void SetChildActive(string path, bool active)
-    {
-        if (CeilTransform.FindChild(path))
-        {
-            CeilTransform.FindChild(path).gameObject.SetActive(active);
-        }
     }
 }

@@ -76,24 +76,7 @@ public class ParkAction : CeilAction
         {
             toll = Toll[Mathf.Min(_owner._myParks.Count, Toll.Length) - 1];
         }
-        Map map = GameModule.Instance.GMap;
-        if (map.OlympicCity == this)
-        {
-            toll *= GameModule.Instance.OlympicFactor;
-        }
-        if (map.FreeTollCity == this)
-        {
-            toll = 0;
-        }
-        if (map.HalfTollCity == this)
-        {
-            toll /= 2;
-        }
-        if (map.ThirtyPercentOffTollCity == this)
-        {
-            toll = toll * 7 / 10;
-        }
-        return toll;
+        return SpecialToll(toll);
     }
 
     public void ShowSellLandTips()
@@ -104,39 +87,5 @@ public class ParkAction : CeilAction
     public void CloseSellLandTips()
     {
         SetChildActive("SellLandTips", false);
-    }
-
-    public override void ShowActiveEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = true;
-        }
-    }
-
-    public override void CloseActiveEffect()
-    {
-        if (CeilTransform.FindChild("DoubleEffect/ActiveEffect"))
-        {
-            CeilTransform.FindChild("DoubleEffect/ActiveEffect").GetComponent<ParticleEmitter>().emit = false;
-        }
-    }
-
-    public override void ShowSelectedEffect()
-    {
-        SetChildActive("DoubleEffect/SelectedEffect", true);
-    }
-
-    public override void CloseSelectedEffect()
-    {
-        SetChildActive("DoubleEffect/SelectedEffect", false);
-    }
-
-    private void SetChildActive(string path, bool active)
-    {
-        if (CeilTransform.FindChild(path))
-        {
-            CeilTransform.FindChild(path).gameObject.SetActive(active);
-        }
     }
 }
