@@ -44,21 +44,6 @@ public class MatchJobTests : IDisposable
         _match.UntilAnasTurn();
     }
 
-    /// <summary>
-    /// The board for the one job whose first-commit screen reads squares (the match log names
-    /// them): a "Ceils" object holding a Ceil for each square 1..32, as the game scene holds them.
-    /// </summary>
-    private static void PlaceSquares()
-    {
-        GameObject ceils = new GameObject("Ceils");
-        for (int i = 1; i <= 32; i++)
-        {
-            GameObject square = new GameObject("Ceil" + i);
-            square.transform.parent = ceils.transform;
-            square.AddComponent<Ceil>().CeilId = i;
-        }
-    }
-
     /// <summary>The requests of one class the server received from Ana.</summary>
     private List<T> AnaSent<T>()
     {
@@ -254,7 +239,7 @@ public class MatchJobTests : IDisposable
     [Fact]
     public void TheMatchLogListsTheStepsPlayedSoFar()
     {
-        _match = MatchSetup.ToOrderCards(_server, PlaceSquares);
+        _match = MatchSetup.ToOrderCards(_server, MatchSetup.PlaceSquares);
         _match.BobDice.Enqueue(new[] { 1, 1 });
         TestClient.Tap(Screen + "OrderCard/1");
         AnaRolls(4);

@@ -25,13 +25,7 @@ public class MatchRulesTests : System.IDisposable
         MonoSingleton<Boot>.Instance.EnterGameConfigData = new EnterGameConfig();
         Singleton<MainPlayer>.Instance.AccountID = Local;
 
-        GameObject ceils = new GameObject("Ceils");
-        for (int i = 1; i <= 32; i++)
-        {
-            GameObject square = new GameObject("Ceil" + i);
-            square.transform.parent = ceils.transform;
-            square.AddComponent<Ceil>().CeilId = i;
-        }
+        MatchSetup.PlaceSquares();
         _game.CurrentMapName = "map_1_1";
         _game.OlympicFactor = 0;
         _game.GMap = new Map();

@@ -21,6 +21,18 @@ public sealed class MatchSetup : IDisposable
     /// <summary>The game screen's root, the start of the paths of GameUI.cs.</summary>
     public const string Screen = "UIsystem/Camera/Anchor/Panel/GameUI/";
 
+    /// <summary>The board of the game scene: a "Ceils" object holding a Ceil for each square 1..32.</summary>
+    public static void PlaceSquares()
+    {
+        UnityEngine.GameObject ceils = new UnityEngine.GameObject("Ceils");
+        for (int i = 1; i <= 32; i++)
+        {
+            UnityEngine.GameObject square = new UnityEngine.GameObject("Ceil" + i);
+            square.transform.parent = ceils.transform;
+            square.AddComponent<Ceil>().CeilId = i;
+        }
+    }
+
     public readonly GameServer.StandInServer Server;
     public uint AnaId;
     public uint BobId;

@@ -27,25 +27,13 @@ public class SquareJobTests : IDisposable
         _server.Stop();
     }
 
-    /// <summary>The board of the game scene: a "Ceils" object holding a Ceil for each square 1..32.</summary>
-    private static void PlaceSquares()
-    {
-        GameObject ceils = new GameObject("Ceils");
-        for (int i = 1; i <= 32; i++)
-        {
-            GameObject square = new GameObject("Ceil" + i);
-            square.transform.parent = ceils.transform;
-            square.AddComponent<Ceil>().CeilId = i;
-        }
-    }
-
     /// <summary>Bob's walk by three squares a turn (4, 7, 10...), clear of the squares that ask for more than a turn's end.</summary>
     private static readonly int[][] ByThree = Enumerable.Repeat(new[] { 1, 2 }, 10).ToArray();
 
     /// <summary>Ana and Bob in a match on the placed board, until Ana's first roll; Bob's dice queued.</summary>
     private void Start(bool bobBuys, params int[][] bobDice)
     {
-        _match = MatchSetup.ToOrderCards(_server, PlaceSquares);
+        _match = MatchSetup.ToOrderCards(_server, MatchSetup.PlaceSquares);
         _match.BobBuys = bobBuys;
         foreach (int[] dice in bobDice)
         {
