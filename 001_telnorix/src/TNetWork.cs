@@ -95,7 +95,16 @@ public class TNetWork
         _connected = false;
         if (_client != null)
         {
-            _client.Close();
+            // Closed gracefully, so that what was sent last still reaches the server; the reader
+            // closes the socket once the server has closed its side.
+            try
+            {
+                _client.Client.Shutdown(SocketShutdown.Send);
+            }
+            catch (Exception)
+            {
+                _client.Close();
+            }
             _client = null;
             _stream = null;
         }
@@ -120,16 +129,21 @@ public class TNetWork
             while (ReadFully(stream, header))
             {
                 byte[] body = new byte[ReadUInt(header, 0)];
-                if (!ReadFully(stream, body) || client != _client)
+                if (!ReadFully(stream, body))
                 {
                     break;
                 }
-                _received.Enqueue(new Packet { Type = ReadUInt(header, 4), Id = ReadUInt(header, 8), AccountId = ReadUInt(header, 12), Body = body });
+                // After Closed, what still arrives is read and dropped until the server closes.
+                if (client == _client)
+                {
+                    _received.Enqueue(new Packet { Type = ReadUInt(header, 4), Id = ReadUInt(header, 8), AccountId = ReadUInt(header, 12), Body = body });
+                }
             }
         }
         catch (Exception)
         {
         }
+        client.Close();
         if (client == _client)
         {
             _connected = false;

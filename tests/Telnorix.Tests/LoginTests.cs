@@ -6,16 +6,7 @@ using Xunit;
 /// <summary>The log-in jobs: the bank list, logging in, registering, the character, the forgotten password, the heartbeat.</summary>
 public class LoginTests : System.IDisposable
 {
-    private readonly GameServer.StandInServer _server = StartServer();
-
-    /// <summary>The server, beating often enough for the test's game time, which runs faster than real time.</summary>
-    private static GameServer.StandInServer StartServer()
-    {
-        GameServer.StandInServer server = new GameServer.StandInServer();
-        server.HeartbeatInterval = System.TimeSpan.FromSeconds(0.05);
-        server.Start();
-        return server;
-    }
+    private readonly GameServer.StandInServer _server = TestClient.StartServer();
 
     public void Dispose()
     {

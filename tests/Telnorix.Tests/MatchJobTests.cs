@@ -44,10 +44,12 @@ public class MatchJobTests : IDisposable
         _match.UntilAnasTurn();
     }
 
-    /// <summary>The requests of one class the server received from Ana.</summary>
-    private List<T> AnaSent<T>()
+    /// <summary>The requests of one class the server received from Ana, once there are at least count.</summary>
+    private List<T> AnaSent<T>(int count = 1)
     {
-        return _server.Received.Where(m => m.AccountId == _match.AnaId && m.Message is T).Select(m => (T)m.Message).ToList();
+        Func<List<T>> sent = () => _server.Received.Where(m => m.AccountId == _match.AnaId && m.Message is T).Select(m => (T)m.Message).ToList();
+        TestClient.RunUntil(() => sent().Count >= count, 5f, "the server to receive " + typeof(T).Name);
+        return sent();
     }
 
     private static PlayerController Player(uint id)
@@ -167,8 +169,8 @@ public class MatchJobTests : IDisposable
         TestClient.Tap(Screen + "BankruptTips/Loan/Cancel");
         Assert.False(Shown("BankruptTips/Loan"));
         TestClient.RunUntil(() => Shown("BankruptTips/BankruptTips"), 5f, "the choice again");
-        Assert.Equal(new[] { StepsToCashStrapped.REQUEST_LOAN, StepsToCashStrapped.REQUEST_CANCEL }, AnaSent<PlayerStepsToCashStrapped>().Select(s => s.step));
-        Assert.Empty(AnaSent<PlayerLoan>());
+        Assert.Equal(new[] { StepsToCashStrapped.REQUEST_LOAN, StepsToCashStrapped.REQUEST_CANCEL }, AnaSent<PlayerStepsToCashStrapped>(2).Select(s => s.step));
+        Assert.Empty(AnaSent<PlayerLoan>(0));
         Assert.Equal(30000, Player(_match.AnaId).GamePlayerData.GetCash());
         Assert.Equal(5000, _server.Diamonds("ANA"));
     }

@@ -132,8 +132,7 @@ public class RoomJobTests : System.IDisposable
 
             _server.SetDiamonds("ANA", 5000);
             TestClient.Tap("RoomUI/Button/Begin");
-            TestClient.RunUntil(() => TestClient.IsOpen("GameUI") && Shows("Playername: Bob"), 10f, "the board");
-            Assert.Contains("Playername: Ana", TestClient.Show());
+            TestClient.RunUntil(() => TestClient.IsOpen("GameUI") && Shows("Playername: Bob") && Shows("Playername: Ana"), 10f, "the board");
             Assert.False(TestClient.IsOpen("RoomUI"));
             Assert.Equal("GameState", TestClient.CurrentState());
             Assert.Equal("GameScene2", MonoSingleton<SceneManager>.Instance.NowSceneName);

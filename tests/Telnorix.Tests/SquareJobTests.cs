@@ -110,10 +110,10 @@ public class SquareJobTests : IDisposable
 
         AnaRolls(7, 8);
 
-        PlayerRollDice roll = _server.ReceivedOf<PlayerRollDice>().Single(r => r.type == 1);
+        PlayerRollDice roll = TestClient.Sent<PlayerRollDice>(_server, r => r.type == 1).Single();
         Assert.Equal(7, roll.value);
         Assert.Equal(7, Player(Ana).Dice.Sum());
-        Assert.Contains(_server.ReceivedOf<PlayerMoveToDest>(), m => m.player_id == Ana);
+        Assert.NotEmpty(TestClient.Sent<PlayerMoveToDest>(_server, m => m.player_id == Ana));
         Assert.Contains("DiceNum", TestClient.Show());
         UntilShown("CityTips/OccupyBuild");
         Assert.Equal("Palu", Label("CityTips/OccupyBuild/CityName"));
@@ -131,7 +131,7 @@ public class SquareJobTests : IDisposable
         TestClient.Tap(Screen + "ParkTips/OccupyPark/Sure");
         TestClient.RunUntil(() => Action<ParkAction>(6).GetOwner() == Player(Ana), 5f, "Komodo Ana's");
 
-        PlayerLandOpt buy = _server.ReceivedOf<PlayerLandOpt>().Single();
+        PlayerLandOpt buy = TestClient.Sent<PlayerLandOpt>(_server).Single();
         Assert.Equal(LandOptType.BUY, buy.opt);
         Assert.Equal(6, buy.land_id);
         TestClient.RunUntil(() => AnasCash == 900000, 5f, "the park paid");
@@ -225,7 +225,7 @@ public class SquareJobTests : IDisposable
         TestClient.Tap(Screen + "RevenueTips/RevenueTips/Sure");
         TestClient.RunUntil(() => AnasCash == before - worth / 10, 5f, "the tax paid");
 
-        Assert.Equal(PlayerDisplayEnd.DisplayType.TAX, _server.ReceivedOf<PlayerDisplayEnd>().Single().type);
+        Assert.Equal(PlayerDisplayEnd.DisplayType.TAX, TestClient.Sent<PlayerDisplayEnd>(_server).Single().type);
         Assert.False(Shown("RevenueTips/RevenueTips"));
     }
 
@@ -242,7 +242,7 @@ public class SquareJobTests : IDisposable
         TestClient.Tap(Screen + "CityTips/ForceOccupy/Sure");
         TestClient.RunUntil(() => Action<CityAction>(13).GetOwner() == Player(Ana), 5f, "Kendari Ana's");
 
-        Assert.Equal(LandOptType.PREEMPT, _server.ReceivedOf<PlayerLandOpt>().Single(o => o.opt != LandOptType.BUY).opt);
+        Assert.Equal(LandOptType.PREEMPT, TestClient.Sent<PlayerLandOpt>(_server, o => o.opt != LandOptType.BUY).Single().opt);
         TestClient.RunUntil(() => AnasCash == 1000000 - 126000 - 540000, 5f, "Ana's cash");
     }
 
@@ -264,7 +264,7 @@ public class SquareJobTests : IDisposable
         int before = AnasCash;
         TestClient.Tap(Screen + "StartDrawMoney/Sure");
         TestClient.RunUntil(() => AnasCash == before + 100000, 5f, "the cash drawn");
-        Assert.Equal(1000, _server.ReceivedOf<PlayerWithdrawReq>().Single().rate);
+        Assert.Equal(1000, TestClient.Sent<PlayerWithdrawReq>(_server).Single().rate);
         Assert.False(Shown("StartDrawMoney"));
 
         Func<int> anaFinished = () => _server.Received.Count(r => r.Message is PlayerFinishTurn && r.AccountId == Ana);
@@ -291,7 +291,7 @@ public class SquareJobTests : IDisposable
         TestClient.Tap(Screen + "PrisonTips/PrisonControl/EscapeByMoney");
         TestClient.RunUntil(() => !Player(Ana).IsInPrison && Player(Ana).CurrentPos != 9, 10f, "Ana out of prison");
 
-        Assert.Equal(JailBreakType.JB_CASH, _server.ReceivedOf<PlayerJailBreak>().Single().type);
+        Assert.Equal(JailBreakType.JB_CASH, TestClient.Sent<PlayerJailBreak>(_server).Single().type);
         Assert.Equal(900000, AnasCash);
         Assert.DoesNotContain(Player(Ana), Singleton<GameModule>.Instance.PrisonPlayers);
     }
@@ -346,7 +346,7 @@ public class SquareJobTests : IDisposable
         TestClient.RunUntil(() => _match.BobGot<SyncPlayerOptMiniGame>().Any(s => s.opt == PlayerOptMiniGame.MiniGameOptType.STOP_GAME), 5f, "the game's end");
         TestClient.RunUntil(() => AnasCash == before + (won ? 100000 : -100000), 5f, "the stake won or lost");
 
-        Assert.Equal(1, _server.ReceivedOf<PlayerOptMiniGame>().First().opt_value);
+        Assert.Equal(1, TestClient.Sent<PlayerOptMiniGame>(_server).First().opt_value);
         TestClient.RunUntil(() => !Shown("MiniGamePanel"), 10f, "the game closed");
     }
 
@@ -372,8 +372,8 @@ public class SquareJobTests : IDisposable
         TestClient.Tap(Screen + "BankruptTips/BankruptTips/Sure");
         TestClient.RunUntil(() => Action<CityAction>(3).GetOwner() == null && AnasCash == 50000, 5f, "Kupang sold and the toll paid");
 
-        Assert.Equal(StepsToCashStrapped.REQUEST_SELL_LAND, _server.ReceivedOf<PlayerStepsToCashStrapped>().Single().step);
-        Assert.Equal(new[] { 3 }, _server.ReceivedOf<PlayerSellLand>().Single().land_ids.ToArray());
+        Assert.Equal(StepsToCashStrapped.REQUEST_SELL_LAND, TestClient.Sent<PlayerStepsToCashStrapped>(_server).Single().step);
+        Assert.Equal(new[] { 3 }, TestClient.Sent<PlayerSellLand>(_server).Single().land_ids.ToArray());
         Assert.False(Shown("BankruptTips/BankruptTips"));
     }
 
@@ -398,6 +398,6 @@ public class SquareJobTests : IDisposable
         TestClient.Tap(Screen + "SettleMent/SettleMentSingle/Sure");
         TestClient.RunUntil(() => TestClient.CurrentState() == "HallState" && TestClient.IsOpen("HallUI"), 10f, "the hall");
         Assert.False(TestClient.IsOpen("GameUI"));
-        Assert.Single(_server.ReceivedOf<VerifyGameResult>());
+        Assert.Single(TestClient.Sent<VerifyGameResult>(_server));
     }
 }

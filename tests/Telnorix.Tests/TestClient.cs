@@ -44,10 +44,15 @@ public static class TestClient
         Environment.SetEnvironmentVariable("WWW_HOSTS", "203.0.113.10=127.0.0.1:" + GameServer.StandInServer.DefaultHttpPort);
     }
 
-    /// <summary>The server stand-in, started in the test's process.</summary>
+    /// <summary>
+    /// The server stand-in, started in the test's process. The tests run game time many times
+    /// faster than real time, so its heartbeats come often enough for the client's check, which
+    /// counts game time.
+    /// </summary>
     public static GameServer.StandInServer StartServer()
     {
         GameServer.StandInServer server = new GameServer.StandInServer();
+        server.HeartbeatInterval = TimeSpan.FromSeconds(0.05);
         server.Start();
         return server;
     }
@@ -66,6 +71,17 @@ public static class TestClient
         RunUntil(() => IsOpen("LogoUI") && Find("LogoUI/EnterBox") != null && Find("LogoUI/Label") != null, 10f, "the logo screen");
         Tap("LogoUI/EnterBox");
         RunUntil(() => IsOpen("LoginUI"), 10f, "the log-in screen");
+    }
+
+    /// <summary>
+    /// The requests of one class the server has received (those that match), once it has at least
+    /// count of them: a request leaves with the tap, and the server reads it on its own thread.
+    /// </summary>
+    public static List<T> Sent<T>(GameServer.StandInServer server, Func<T, bool> match = null, int count = 1)
+    {
+        Func<List<T>> sent = () => server.ReceivedOf<T>().FindAll(m => match == null || match(m));
+        RunUntil(() => sent().Count >= count, 5f, "the server to receive " + typeof(T).Name);
+        return sent();
     }
 
     public static GameObject Find(string path)
