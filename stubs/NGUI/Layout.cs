@@ -29,20 +29,7 @@ public class UIGrid : MonoBehaviour
 
     public List<Transform> GetChildList()
     {
-        List<Transform> list = new List<Transform>();
-        for (int i = 0; i < transform.childCount; i++)
-        {
-            Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeSelf)
-            {
-                list.Add(t);
-            }
-        }
-        if (sorted)
-        {
-            list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        }
-        return list;
+        return Cells.Of(transform, hideInactive, sorted);
     }
 
     public virtual void Reposition()
@@ -82,23 +69,7 @@ public class UITable : MonoBehaviour
 
     public List<Transform> children
     {
-        get
-        {
-            List<Transform> list = new List<Transform>();
-            for (int i = 0; i < transform.childCount; i++)
-            {
-                Transform t = transform.GetChild(i);
-                if (!hideInactive || t.gameObject.activeSelf)
-                {
-                    list.Add(t);
-                }
-            }
-            if (sorted)
-            {
-                list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-            }
-            return list;
-        }
+        get { return Cells.Of(transform, hideInactive, sorted); }
     }
 
     public virtual void Reposition()
@@ -107,17 +78,35 @@ public class UITable : MonoBehaviour
         foreach (Transform t in children)
         {
             t.localPosition = new Vector3(x * (100f + padding.x), -y * (rowHeight + padding.y), t.localPosition.z);
-            if (++x >= columns && columns > 0)
-            {
-                x = 0;
-                ++y;
-            }
-            else if (columns == 0)
+            // With no column count, every child takes a row of its own.
+            if (columns == 0 || ++x >= columns)
             {
                 x = 0;
                 ++y;
             }
         }
+    }
+}
+
+/// <summary>The children a grid or table lays out: the active ones (all of them unless hideInactive), by name when sorted.</summary>
+internal static class Cells
+{
+    public static List<Transform> Of(Transform parent, bool hideInactive, bool sorted)
+    {
+        List<Transform> list = new List<Transform>();
+        for (int i = 0; i < parent.childCount; i++)
+        {
+            Transform t = parent.GetChild(i);
+            if (!hideInactive || t.gameObject.activeSelf)
+            {
+                list.Add(t);
+            }
+        }
+        if (sorted)
+        {
+            list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+        }
+        return list;
     }
 }
 
