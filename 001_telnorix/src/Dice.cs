@@ -22,9 +22,4 @@ public class Dice
     {
         return Value1 == Value2;
     }
-
-    public int Sum()
-    {
-        return (int)(Value1 + Value2);
-    }
 }

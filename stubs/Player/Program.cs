@@ -73,7 +73,7 @@ namespace Player
             switch (words[0])
             {
                 case "tap":
-                    return words.Length > 1 ? PlayerCommands.Tap(words[1]) : "tap PATH";
+                    return words.Length > 1 ? PlayerCommands.Tap(command.Substring(3).Trim()) : "tap PATH";
                 case "type":
                     return words.Length > 1 ? PlayerCommands.Type(words[1], words.Length > 2 ? words[2] : string.Empty) : "type PATH TEXT";
                 case "key":

@@ -134,7 +134,7 @@ public class MatchRulesTests : System.IDisposable
         PlayerController other = _game.GGameRule.GetPlayerByID(Other);
         other.SetPosition(30);
         other.Dice.RollDice(2, 3);
-        Assert.Equal(5, other.Dice.Sum());
+        Assert.Equal(5u, other.Dice.Value1 + other.Dice.Value2);
         Assert.False(other.Dice.IsBaozi());
 
         other.MoveToTarget(3);

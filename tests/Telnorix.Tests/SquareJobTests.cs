@@ -112,7 +112,7 @@ public class SquareJobTests : IDisposable
 
         PlayerRollDice roll = TestClient.Sent<PlayerRollDice>(_server, r => r.type == 1).Single();
         Assert.Equal(7, roll.value);
-        Assert.Equal(7, Player(Ana).Dice.Sum());
+        Assert.Equal(7u, Player(Ana).Dice.Value1 + Player(Ana).Dice.Value2);
         Assert.NotEmpty(TestClient.Sent<PlayerMoveToDest>(_server, m => m.player_id == Ana));
         Assert.Contains("DiceNum", TestClient.Show());
         UntilShown("CityTips/OccupyBuild");
