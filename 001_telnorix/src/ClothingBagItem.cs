@@ -74,8 +74,8 @@ public class ClothingBagItem : MonoBehaviour
     private void UpdateItem()
     {
         
-        // Slots beyond the list length are left as they are, not cleared, so a shrinking list can
-        // leave old content on them.
+        // Slots beyond the list length are hidden, so a shrinking list leaves no old content on
+        // them.
         if (Singleton<FashionModule>.Instance.MyClothingAvatar.Count > 0 && Singleton<FashionModule>.Instance.MyClothingAvatar.Count >= Index)
         {
             PropIcon.gameObject.SetActive(true);
@@ -134,6 +134,15 @@ public class ClothingBagItem : MonoBehaviour
                 IsNewproduct.SetActive(false);
             }
 
+        }
+        else
+        {
+            PropIcon.gameObject.SetActive(false);
+            ClothingPay.SetActive(false);
+            ClothingTime.gameObject.SetActive(false);
+            DiscountObj.SetActive(false);
+            Ischoose.SetActive(false);
+            IsNewproduct.SetActive(false);
         }
 
     }
