@@ -16,6 +16,14 @@ public class CommonLanguageItemUI : MonoBehaviour
         UpdateItem();
     }
 
+    void OnDestroy()
+    {
+        if (Singleton<UISystem>.Instance.ChatUI != null)
+        {
+            Singleton<UISystem>.Instance.ChatUI.AddCommon -= UpdateItem;
+        }
+    }
+
     /// <summary>
     /// Reads the phrase for this slot's index; when no phrase exists for it, the label keeps
     /// whatever text it already had.
