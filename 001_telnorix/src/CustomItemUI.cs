@@ -31,6 +31,11 @@ public class CustomItemUI : MonoBehaviour
         UpdateItem();
     }
 
+    void OnDestroy()
+    {
+        Singleton<UISystem>.Instance.ChatUI.UpdateCustomsContents -= UpdateItem;
+    }
+
     public void UpdateItem()
     {
 
