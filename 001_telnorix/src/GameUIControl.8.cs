@@ -99,7 +99,7 @@ public partial class GameUIControl : UIBase
 		PlayerController playerController = allPlayers[index];
 		ChatMoudle.ChatMessage chatMessage = new ChatMoudle.ChatMessage();
 		chatMessage.name = playerController.GamePlayerData.PlayerName;
-		chatMessage.info = "What the fuck  ...... Password dan Konfirm Password harus sama";
+		chatMessage.info = "Ayo, semangat!";
 		BubbleChatInGame(playerController.GamePlayerData.PlayerID, chatMessage);
 	}
 }
