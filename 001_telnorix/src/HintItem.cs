@@ -39,10 +39,11 @@ public class HintItem : MonoBehaviour
 
 	public void Finished()
 	{
+		// Detached first, so the table lays out without this hint even though the object only
+		// goes at the end of the frame.
+		base.transform.parent = null;
 		UnityEngine.Object.Destroy(base.gameObject);
-		// The coroutine continues after Destroy, because the object only goes at the end of the
-		// frame.
-		StartCoroutine(Reposition());
+		_tableOnlyY.repositionNow = true;
 	}
 
 	private IEnumerator Reposition()
