@@ -20,7 +20,7 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
 
         UnityEngine.Object result = null;
 
-        if (!System.IO.File.Exists(tempurl))
+        if (!tempurl.StartsWith("jar:") && !System.IO.File.Exists(tempurl))
         {
             return result;
         }
@@ -35,10 +35,11 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
             //实例化一个www的类，把上面的路径传进去，让它创建上面路径的东西
             www = new WWW(tempurl);
 
-            // A null bundle is only logged. The following mainAsset access then throws.
+            // A null bundle is logged and nothing is returned.
             if (www.assetBundle == null)
             {
                 CommonFunction.DebugLog("www.assetBundle ==null", UnityEngine.LogType.Log);
+                return result;
             }
 
             AssetBundle srcAsset = www.assetBundle;
@@ -61,11 +62,13 @@ public class LoadAssetBundel : Singleton<LoadAssetBundel>
     }
 
     /// <summary>
-    /// www holds only the most recent uncached load. Calling this before any load throws a
-    /// NullReferenceException.
+    /// www holds only the most recent uncached load. Calling this before any load does nothing.
     /// </summary>
     public void Unload()
     {
-        www.assetBundle.Unload(false);
+        if (www != null && www.assetBundle != null)
+        {
+            www.assetBundle.Unload(false);
+        }
     }
 }
