@@ -20,13 +20,14 @@ public class MoveMoney : MonoBehaviour
 
     void Awake()
     {
-        // This includes the root and every nested descendant. Anything whose name equals the
+        // This includes the root and every nested descendant, but only direct children are kept;
+        // deeper parts travel with their own parents. Anything whose name equals the
         // root's name is skipped. Each local position is stored so the same layout can be rebuilt
         // around the target.
         Transform[] tmpTrans = transform.GetComponentsInChildren<Transform>();
         for (int i = 0; i < tmpTrans.Length; ++i)
         {
-            if (transform.name != tmpTrans[i].name)
+            if (transform.name != tmpTrans[i].name && tmpTrans[i].parent == transform)
             {
                 mMoveTransforms.Add(tmpTrans[i]);
                 mMoveGameObjects.Add(tmpTrans[i].gameObject);
