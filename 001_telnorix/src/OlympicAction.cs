@@ -80,10 +80,9 @@ public class OlympicAction : CeilAction
             CloseOnOlympicEffect();
             UISystem.Instance.GameUI.ClosePlayerTips();
         }
-        // Runs for both branches, so OlympicUpdate is registered even after the empty branch ended
-        // the turn.
+        // Registers OlympicUpdate only when the player has a City or Park to pick.
         GameModule.Instance.GGameRule.ResetUpdator();
-        if (!GameModule.Instance.GGameRule.UpdateName.Contains("OlympicUpdate"))
+        if ((playerController._myCitys.Count + playerController._myParks.Count) > 0 && !GameModule.Instance.GGameRule.UpdateName.Contains("OlympicUpdate"))
         {
             GameModule.Instance.IsChooseingCity = true;
             Scheduler.Instance.AddUpdator(OlympicUpdate);
@@ -157,14 +156,19 @@ public class OlympicAction : CeilAction
     }
 
     /// <summary>
-    /// Gives up the pick and ends the turn, but does not remove OlympicUpdate or reset
-    /// IsChooseingCity.
+    /// Gives up the pick, removes OlympicUpdate, resets IsChooseingCity and ends the turn.
     /// </summary>
     public void CancelOlympic()
     {
         UISystem.Instance.GameUI.CloseOlympicTips();
         CloseOnOlympicEffect();
         CloseAllActiveEffect();
+        if (GameModule.Instance.GGameRule.UpdateName.Contains("OlympicUpdate"))
+        {
+            GameModule.Instance.IsChooseingCity = false;
+            Scheduler.Instance.RemoveUpdator(OlympicUpdate);
+            GameModule.Instance.GGameRule.UpdateName.Remove("OlympicUpdate");
+        }
         GameModule.Instance.GNetWork.SendPlayerFinishTurn();
     }
     public void ShowOnOlympicEffect()
