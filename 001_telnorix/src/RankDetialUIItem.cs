@@ -130,7 +130,10 @@ public class RankDetialUIItem : MonoBehaviour
 			// A second label other than null or "0" switches slot 2 to the paired slots 3 and 4.
 			if (lable2 == null || lable2 == "0")
 			{
-				icon2.mainTexture = texture;
+				if (texture != null)
+				{
+					icon2.mainTexture = texture;
+				}
 				num2.text = lable;
 			}
 			else
