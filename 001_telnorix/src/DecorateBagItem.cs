@@ -74,7 +74,8 @@ public class DecorateBagItem : MonoBehaviour
     private void UpdateItem()
     {
         
-        // Slots beyond the list length keep whatever they last showed.
+        // Slots beyond the list length are hidden, so a shrinking list leaves no old content on
+        // them.
         if (Singleton<FashionModule>.Instance.MyDecorateAvatar.Count > 0 && Singleton<FashionModule>.Instance.MyDecorateAvatar.Count >= Index)
         {
             PropIcon.gameObject.SetActive(true);
@@ -131,6 +132,15 @@ public class DecorateBagItem : MonoBehaviour
             {
                 IsNewproduct.SetActive(false);
             }
+        }
+        else
+        {
+            PropIcon.gameObject.SetActive(false);
+            ClothingPay.SetActive(false);
+            ClothingTime.gameObject.SetActive(false);
+            DiscountObj.SetActive(false);
+            Ischoose.SetActive(false);
+            IsNewproduct.SetActive(false);
         }
 
 

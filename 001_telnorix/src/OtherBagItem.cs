@@ -45,7 +45,7 @@ public class OtherBagItem : MonoBehaviour
 
     private void UpdateItem()
     {
-        // Slots beyond the list are not hidden here; they keep whatever they showed before.
+        // Slots beyond the list are hidden, so a shrinking list leaves no old content on them.
         if (Singleton<FashionModule>.Instance.MyOtherAvatar.Count > 0 && Singleton<FashionModule>.Instance.MyOtherAvatar.Count >= Index)
         {
             PropIcon.gameObject.SetActive(true);
@@ -92,6 +92,15 @@ public class OtherBagItem : MonoBehaviour
             if (Singleton<FashionModule>.Instance.MyOtherAvatar[Index - 1].IsNewproduct) { IsNewproduct.SetActive(true); }
             else { IsNewproduct.SetActive(false); }
 
+        }
+        else
+        {
+            PropIcon.gameObject.SetActive(false);
+            DecoratePay.SetActive(false);
+            DecorateTime.gameObject.SetActive(false);
+            DiscountObj.SetActive(false);
+            Ischoose.SetActive(false);
+            IsNewproduct.SetActive(false);
         }
     }
 
