@@ -101,6 +101,8 @@ public partial class GameUIControl : UIBase
         // The tip is closed locally before the cancel request goes out, so the panel disappears
         // even before the server replies.
         CloseOlympicTips();
+        // The pick of a square ends with the cancel, so later taps pick nothing.
+        Singleton<GameModule>.Instance.GGameRule.ResetUpdator();
         Singleton<GameModule>.Instance.GNetWork.SendPlayerCancelOpt(CancelOpt.CL_HOLD_OLMPIC);
     }
 

@@ -321,6 +321,25 @@ public class SquareJobTests : IDisposable
     }
 
     [Fact]
+    public void AnaGivesUpTheOlympicsAndIsNoLongerPicking()
+    {
+        Start(false, ByThree);
+
+        AnaRolls(5, 6);
+        UntilShown("ParkTips/OccupyPark");
+        TestClient.Tap(Screen + "ParkTips/OccupyPark/Sure");
+        AnaRolls(11, 17);
+        UntilShown("OlympicTips");
+        Assert.True(Singleton<GameModule>.Instance.IsChooseingCity);
+
+        TestClient.Tap(Screen + "OlympicTips/Cancel");
+        TestClient.RunUntil(() => TestClient.Sent<PlayerCancelOpt>(_server).Any(), 5f, "the cancel");
+        Assert.Equal(CancelOpt.CL_HOLD_OLMPIC, TestClient.Sent<PlayerCancelOpt>(_server).Single().opt);
+        Assert.False(Singleton<GameModule>.Instance.IsChooseingCity);
+        Assert.DoesNotContain("OlympicUpdate", Singleton<GameModule>.Instance.GGameRule.UpdateName);
+    }
+
+    [Fact]
     public void AnaPlaysTheCoinFlipGame()
     {
         Start(false, new[] { 1, 1 }, new[] { 1, 1 }, new[] { 1, 1 });
