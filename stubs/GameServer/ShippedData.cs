@@ -1,5 +1,5 @@
 // Server stand-in: the game data the servers share with the client, read once with the client's
-// own config classes from the data shipped under 001_telnorix/Resources/XML.
+// own config classes from the data shipped under Telnorix/Resources/XML.
 using System;
 using System.Collections.Generic;
 using System.Xml;
