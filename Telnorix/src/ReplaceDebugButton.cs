@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Debug button that logs a string before and after Replace.
 /// </summary>
-public class NewBehaviourScript1 : MonoBehaviour {
+public class ReplaceDebugButton : MonoBehaviour {
     public string Name;
     public string Acc;
     void OnGUI()
