@@ -191,7 +191,7 @@ public class DecorateBagItem : MonoBehaviour
 
                 // Records whether an owned item was put back on; if not, the part is taken off so
                 // the tried item does not stay on.
-                var  taown = false;
+                var  putBackOn = false;
 
                 var count = Singleton<MyChestModule>.Instance.EquipOnList.Count;
 
@@ -211,13 +211,13 @@ public class DecorateBagItem : MonoBehaviour
 
                         Singleton<FashionModule>.Instance.AvatarPart.Add((int)myAvatar.Part);
 
-                        taown = true;
+                        putBackOn = true;
                     }
                 }
 
                 // Without this, deselecting a decoration the player owns nothing for would leave
                 // it on the model.
-                if (!taown)
+                if (!putBackOn)
                 {
                     Singleton<FashionModule>.Instance.TakeOffAvatar((int)shopavatar[Index - 1].Part);
                 }

@@ -94,9 +94,9 @@ public partial class GameUIControl : UIBase
         // open and nothing is sent.
         if (amountValue1.text != string.Empty && amountValue2.text != string.Empty)
         {
-            int num1, num2;
-            int.TryParse(amountValue1.text, out num1);
-            int.TryParse(amountValue2.text, out num2);
+            int dice1, dice2;
+            int.TryParse(amountValue1.text, out dice1);
+            int.TryParse(amountValue2.text, out dice2);
 
             // HaveRoll is marked before closing and sending, so the client treats this turn's roll
             // as used.
@@ -104,7 +104,7 @@ public partial class GameUIControl : UIBase
             CloseRollUI();
             // Mode 4 sends the two typed dice values instead of a gauge value. If a field does not
             // parse as a number, TryParse leaves it at 0.
-            Singleton<GameModule>.Instance.GNetWork.SendRollDice(4, 0, num1, num2);
+            Singleton<GameModule>.Instance.GNetWork.SendRollDice(4, 0, dice1, dice2);
         }
     }
 

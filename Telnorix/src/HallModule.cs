@@ -75,8 +75,7 @@ public class HallModule : Singleton<HallModule>
         {
             // The shown count is always 122 above the server value, for example 30 becomes 152.
             // The sum is unsigned.
-            uint num2 = num + 122;
-            Singleton<UISystem>.Instance.MainPlayerMessageUI.ChangeOnlineCount(num2);
+            Singleton<UISystem>.Instance.MainPlayerMessageUI.ChangeOnlineCount(num + 122);
         }
     }
 

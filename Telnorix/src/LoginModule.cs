@@ -462,26 +462,26 @@ public class LoginModule : Singleton<LoginModule>
                 // Each bank name is expected as "Name;g1,g2,...". For example, "BCA;4,4,2"
                 // registers the group sizes [4,4,2]. int.Parse throws on any non-numeric group and
                 // stops the whole response.
-                var array = data.banks[i].name.Split(';');
-                if (array.Length <= 1)
+                var nameAndGroups = data.banks[i].name.Split(';');
+                if (nameAndGroups.Length <= 1)
                 {
                     UnityEngine.Debug.LogError("ERROR Bank List");
                     // A skipped entry leaves bankNames[i] null, and that null array slot still
                     // reaches MenuConfig.BankName.
                     continue;
                 }
-                var temp = array[1].Split(',');
-                for (var j = 0; j < temp.Length; j++)
+                var groups = nameAndGroups[1].Split(',');
+                for (var j = 0; j < groups.Length; j++)
                 {
-                    format.Add(int.Parse(temp[j]));
+                    format.Add(int.Parse(groups[j]));
                 }
                 // _bankFormat is never cleared, so the first format seen for a name is kept across
                 // repeated responses.
-                if (!_bankFormat.ContainsKey(array[0]))
+                if (!_bankFormat.ContainsKey(nameAndGroups[0]))
                 {
-                    _bankFormat.Add(array[0], format);
+                    _bankFormat.Add(nameAndGroups[0], format);
                 }
-                bankNames[i] = array[0];
+                bankNames[i] = nameAndGroups[0];
             }
             MenuConfig.BankName = bankNames;
 

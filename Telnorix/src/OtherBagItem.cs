@@ -142,7 +142,7 @@ public class OtherBagItem : MonoBehaviour
 
 
             // 取消购买，检测是否还应该穿戴
-            bool flag = false;
+            bool putBackOn = false;
             // On unchoosing, any wardrobe item already equipped on the same part is put back on;
             // if there is none, the part is left bare.
             for (int i = 0, realCount = Singleton<MyChestModule>.Instance.EquipOnList.Count; i < realCount; i++)
@@ -156,11 +156,11 @@ public class OtherBagItem : MonoBehaviour
                     Singleton<FashionModule>.Instance.PutOnIcon(wearList.Part, wearList.Icon);
                     Singleton<FashionModule>.Instance.EquipmentAvatar.Add((int)wearList.AvatarID);
                     Singleton<FashionModule>.Instance.AvatarPart.Add(wearList.Part);
-                    flag = true;
+                    putBackOn = true;
                 }
             }
 
-            if (!flag)
+            if (!putBackOn)
             {
                 // 脱下部位对应的服饰
                 Singleton<FashionModule>.Instance.TakeOffAvatar(tmpLsit[Index - 1].Part);

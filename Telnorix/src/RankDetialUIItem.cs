@@ -79,13 +79,13 @@ public class RankDetialUIItem : MonoBehaviour
 		}
 		if (data.diamond != 0)
 		{
-			Texture2D texture2 = ResourceLoadManager.Instance.GetResources("CommonIcon/diamond", isUI: true) as Texture2D;
-			setItem(texture2, data.diamond + string.Empty);
+			Texture2D diamondIcon = ResourceLoadManager.Instance.GetResources("CommonIcon/diamond", isUI: true) as Texture2D;
+			setItem(diamondIcon, data.diamond + string.Empty);
 		}
 		if (data.hp != 0)
 		{
-			Texture2D texture3 = ResourceLoadManager.Instance.GetResources("CommonIcon/enoughhp", isUI: true) as Texture2D;
-			setItem(texture3, data.hp + string.Empty);
+			Texture2D hpIcon = ResourceLoadManager.Instance.GetResources("CommonIcon/enoughhp", isUI: true) as Texture2D;
+			setItem(hpIcon, data.hp + string.Empty);
 		}
 		// "0" marks that there is no avatar reward; the rest of the method is skipped.
 		if (data.avatarID1 == "0")
@@ -102,15 +102,14 @@ public class RankDetialUIItem : MonoBehaviour
 		{
 			icon = MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID1M).Icon;
 		}
-		Texture2D resources = ResourceLoadManager.Instance.GetResources("avatarICON/" + icon, isUI: true) as Texture2D;
-		Texture2D texture4 = null;
+		Texture2D avatarIcon1 = ResourceLoadManager.Instance.GetResources("avatarICON/" + icon, isUI: true) as Texture2D;
+		Texture2D avatarIcon2 = null;
 		if (data.avatarID2 != "0")
 		{
-			string icon2 = null;
-			icon2 = ((Singleton<MainPlayer>.Instance.Gender != 0) ? MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID2M).Icon : MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID2F).Icon);
-			texture4 = (ResourceLoadManager.Instance.GetResources("avatarICON/" + icon2, isUI: true) as Texture2D);
+			string icon2 = ((Singleton<MainPlayer>.Instance.Gender != 0) ? MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID2M).Icon : MonoSingleton<Boot>.Instance.AvatarConfigDate.GetAvatarDate(data.avatarID2F).Icon);
+			avatarIcon2 = ResourceLoadManager.Instance.GetResources("avatarICON/" + icon2, isUI: true) as Texture2D;
 		}
-		setItem(resources, data.avatarNum1 + string.Empty, texture4, data.avatarNum2 + string.Empty);
+		setItem(avatarIcon1, data.avatarNum1 + string.Empty, avatarIcon2, data.avatarNum2 + string.Empty);
 	}
 
 	private void setItem(Texture2D texture, string lable, Texture2D texture2 = null, string lable2 = null)
