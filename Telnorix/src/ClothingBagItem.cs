@@ -182,8 +182,7 @@ public class ClothingBagItem : MonoBehaviour
 
                 }
 
-                // 2 is the list type passed for clothing tiles; decoration tiles pass 3.
-                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, 2);
+                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, GlobalConst.FASHION_TYPE_CLOTHING);
                 Singleton<FashionModule>.Instance.UpdateAvatarModel(Index - 1,shopavatar);
                 Singleton<FashionModule>.Instance.UpdateEquipmentAvatar(Index - 1, shopavatar);
 
@@ -216,7 +215,7 @@ public class ClothingBagItem : MonoBehaviour
                 {
                     Singleton<FashionModule>.Instance.NeedBuyAvatarPart.Remove(shopavatar[Index - 1].Part);
                 }
-                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, 2);
+                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, GlobalConst.FASHION_TYPE_CLOTHING);
 
             }
             // Total and attributes are recalculated after either branch so the price and stats

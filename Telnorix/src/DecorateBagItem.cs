@@ -179,8 +179,7 @@ public class DecorateBagItem : MonoBehaviour
                     
                 }
 
-                // 3 is the list type passed for decoration tiles, against 2 for clothing.
-                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, 3);
+                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, GlobalConst.FASHION_TYPE_Decorate);
                 Singleton<FashionModule>.Instance.UpdateAvatarModel(Index - 1,shopavatar);
                 Singleton<FashionModule>.Instance.UpdateEquipmentAvatar(Index - 1, shopavatar);
 
@@ -226,7 +225,7 @@ public class DecorateBagItem : MonoBehaviour
                 {
                     Singleton<FashionModule>.Instance.NeedBuyAvatarPart.Remove(shopavatar[Index - 1].Part);
                 }
-                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, 3);
+                Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, shopavatar[Index - 1].ShopGridID, GlobalConst.FASHION_TYPE_Decorate);
 
             }
             // Total and attributes are recalculated after either branch so they follow the current

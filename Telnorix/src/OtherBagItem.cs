@@ -131,8 +131,7 @@ public class OtherBagItem : MonoBehaviour
                 Singleton<FashionModule>.Instance.NeedBuyAvatarPart.Add(tmpLsit[Index - 1].Part, tmpLsit[Index - 1]);
             }
 
-            // The final argument 4 is passed unchanged in both branches.
-            Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, tmpLsit[Index - 1].ShopGridID, 4);
+            Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, tmpLsit[Index - 1].ShopGridID, GlobalConst.FASHION_TYPE_OTHER);
             Singleton<FashionModule>.Instance.UpdateAvatarModel(Index - 1, tmpLsit);
             Singleton<FashionModule>.Instance.UpdateEquipmentAvatar(Index - 1, tmpLsit);
         }
@@ -176,7 +175,7 @@ public class OtherBagItem : MonoBehaviour
             }
 
 
-            Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, tmpLsit[Index - 1].ShopGridID, 4);
+            Singleton<FashionModule>.Instance.UpdateBuyList(Index - 1, tmpLsit[Index - 1].ShopGridID, GlobalConst.FASHION_TYPE_OTHER);
         }
         // The total and the stats are refreshed after both choose and unchoose.
         Singleton<UISystem>.Instance.FashionUI.UpdataBuyAllMoney(Singleton<FashionModule>.Instance.NeedBuyAvatar);
