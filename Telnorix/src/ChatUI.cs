@@ -33,22 +33,22 @@ public class ChatUI
 
     // 常用语文字列表
     public UIScrollView CommonLanguageItemsPn;
-	public UIGrid CommonLanguageItemsGirl;
+	public UIGrid CommonLanguageItemsGrid;
     public GameObject CommonLanguagePanel;
 
     // 自定义常用语文字列表
     public UIScrollView CustomItemsPn;
-    public UIGrid CustomItemsGirl;
+    public UIGrid CustomItemsGrid;
     public GameObject CustomPanel;
 
     // 讯息纪录列表
-	public UITable MsgRecordsItemsGirl;
+	public UITable MsgRecordsItemsTable;
     public UIScrollView MsgDraggablePn;
     public GameObject MsgDraggablePanel;
 
     // 表情列表
     public UIScrollView ExpressionItemsPn;
-    public UIGrid ExpressionItemsGirl;
+    public UIGrid ExpressionItemsGrid;
     public GameObject ExpressionPanel;
 
     // 删除自定义常用消息最上层界面
@@ -95,26 +95,26 @@ public class ChatUI
         CommonLanguageItemsPn = _uiRoot.transform.FindChild("Items/CommonLanguageItems").gameObject.GetComponent<UIScrollView>();
         // The three phrase and expression lists share the Stretch/Girl child layout, so each grid
         // is found under its own scroll view.
-        CommonLanguageItemsGirl = _uiRoot.transform.FindChild("Items/CommonLanguageItems/Stretch/Girl").GetComponent<UIGrid>();
+        CommonLanguageItemsGrid = _uiRoot.transform.FindChild("Items/CommonLanguageItems/Stretch/Girl").GetComponent<UIGrid>();
         // The same object as the scroll view above is kept as a GameObject so the tab can be shown
         // or hidden directly.
         CommonLanguagePanel = _uiRoot.transform.FindChild("Items/CommonLanguageItems").gameObject;
 
         // 自定义常用语文字列表
         CustomItemsPn = _uiRoot.transform.FindChild("Items/CustomItems").gameObject.GetComponent<UIScrollView>();
-        CustomItemsGirl = _uiRoot.transform.FindChild("Items/CustomItems/Stretch/Girl").GetComponent<UIGrid>();
+        CustomItemsGrid = _uiRoot.transform.FindChild("Items/CustomItems/Stretch/Girl").GetComponent<UIGrid>();
         CustomPanel = _uiRoot.transform.FindChild("Items/CustomItems").gameObject;
 
         // 讯息纪录列表
         MsgDraggablePn =_uiRoot.transform.FindChild("Items/MsgRecordsItems").GetComponent<UIScrollView>();
         // Message records use a UITable rather than a UIGrid, so rows of different heights can
         // stack.
-        MsgRecordsItemsGirl = _uiRoot.transform.FindChild("Items/MsgRecordsItems/Stretch/Girl").GetComponent<UITable>();
+        MsgRecordsItemsTable = _uiRoot.transform.FindChild("Items/MsgRecordsItems/Stretch/Girl").GetComponent<UITable>();
         MsgDraggablePanel = _uiRoot.transform.FindChild("Items/MsgRecordsItems").gameObject;
 
         // 表情列表
         ExpressionItemsPn = _uiRoot.transform.FindChild("Items/ExpressionItems").gameObject.GetComponent<UIScrollView>();
-        ExpressionItemsGirl = _uiRoot.transform.FindChild("Items/ExpressionItems/Stretch/Girl").GetComponent<UIGrid>();
+        ExpressionItemsGrid = _uiRoot.transform.FindChild("Items/ExpressionItems/Stretch/Girl").GetComponent<UIGrid>();
         ExpressionPanel = _uiRoot.transform.FindChild("Items/ExpressionItems").gameObject;
 		
         // 删除自定义常用消息最上层界面

@@ -75,7 +75,7 @@ public class ChatUIControl : UIBase
         _ui.AddCustomPage.SetActive(false);
 
         // The screen object is kept between openings, so the fixed lists are built once per object.
-        if (_ui.CommonLanguageItemsGirl.transform.childCount == 0)
+        if (_ui.CommonLanguageItemsGrid.transform.childCount == 0)
         {
             BuildCommonLanguageItems();
             BuildExpressionItems();
@@ -101,11 +101,11 @@ public class ChatUIControl : UIBase
         GameObject pre = ResourceLoadManager.Instance.LoadPrefab(GlobalConst.DIR_UI_COMMONLAGEITEM);
         for (int id = 1; MonoSingleton<Boot>.Instance.CommonLanguageConfigDate.GetCommomDate(id) != null; id++)
         {
-            GameObject go = CommonFunction.InstantiateObject(pre, _ui.CommonLanguageItemsGirl.transform);
+            GameObject go = CommonFunction.InstantiateObject(pre, _ui.CommonLanguageItemsGrid.transform);
             go.name = string.Format("item{0:D2}", id);
             go.GetComponent<CommonLanguageItemUI>().index = id;
         }
-        _ui.CommonLanguageItemsGirl.Reposition();
+        _ui.CommonLanguageItemsGrid.Reposition();
     }
 
     /// <summary>
@@ -116,11 +116,11 @@ public class ChatUIControl : UIBase
         GameObject pre = ResourceLoadManager.Instance.LoadPrefab(GlobalConst.DIR_UI_EXPRESSIONITEM);
         foreach (int id in MonoSingleton<Boot>.Instance.SmiliesConfigDate.SmiliesDatas.Keys)
         {
-            GameObject go = CommonFunction.InstantiateObject(pre, _ui.ExpressionItemsGirl.transform);
+            GameObject go = CommonFunction.InstantiateObject(pre, _ui.ExpressionItemsGrid.transform);
             go.name = string.Format("item{0:D2}", id);
             go.GetComponent<ExpressionItemUI>().sID = id;
         }
-        _ui.ExpressionItemsGirl.Reposition();
+        _ui.ExpressionItemsGrid.Reposition();
     }
 
     /// <summary>
@@ -134,18 +134,18 @@ public class ChatUIControl : UIBase
         }
         // The old items go, and with them their subscriptions.
         UpdateCustomsContents = null;
-        DestroyChildren(_ui.CustomItemsGirl.transform);
+        DestroyChildren(_ui.CustomItemsGrid.transform);
         foreach (ulong index in Singleton<ChatMoudle>.Instance.CustomItems.Keys)
         {
             AddCustomItemObject(index);
         }
         AddCustomItemObject(0);
-        _ui.CustomItemsGirl.Reposition();
+        _ui.CustomItemsGrid.Reposition();
     }
 
     private void AddCustomItemObject(ulong index)
     {
-        GameObject go = CommonFunction.InstantiateObject(_customItemPre, _ui.CustomItemsGirl.transform);
+        GameObject go = CommonFunction.InstantiateObject(_customItemPre, _ui.CustomItemsGrid.transform);
         go.name = string.Format("item{0:D2}", index);
         go.GetComponent<CustomItemUI>().index = index;
     }
@@ -163,18 +163,18 @@ public class ChatUIControl : UIBase
         {
             _msgItemPre = ResourceLoadManager.Instance.LoadPrefab(GlobalConst.DIR_UI_MSGITEM);
         }
-        DestroyChildren(_ui.MsgRecordsItemsGirl.transform);
+        DestroyChildren(_ui.MsgRecordsItemsTable.transform);
         List<ChatMoudle.ChatMessage> list = Singleton<ChatMoudle>.Instance.MsgList;
         for (int i = 0; i < list.Count; i++)
         {
-            GameObject go = CommonFunction.InstantiateObject(_msgItemPre, _ui.MsgRecordsItemsGirl.transform);
+            GameObject go = CommonFunction.InstantiateObject(_msgItemPre, _ui.MsgRecordsItemsTable.transform);
             go.name = string.Format("item{0:D3}", i);
             MsgItemInfo item = go.GetComponent<MsgItemInfo>();
             item.playerName = list[i].name;
             item.info = list[i].info;
             item.UpdateItem();
         }
-        _ui.MsgRecordsItemsGirl.Reposition();
+        _ui.MsgRecordsItemsTable.Reposition();
         _ui.MsgDraggablePn.ResetPosition();
     }
 
