@@ -96,8 +96,6 @@ public class ChatUIControl : UIBase
     /// </summary>
     private void BuildCommonLanguageItems()
     {
-        // Items of an earlier screen object are gone, and so are their subscriptions.
-        AddCommon = null;
         GameObject pre = ResourceLoadManager.Instance.LoadPrefab(GlobalConst.DIR_UI_COMMONLAGEITEM);
         for (int id = 1; MonoSingleton<Boot>.Instance.CommonLanguageConfigDate.GetCommomDate(id) != null; id++)
         {
@@ -132,8 +130,7 @@ public class ChatUIControl : UIBase
         {
             _customItemPre = ResourceLoadManager.Instance.LoadPrefab(GlobalConst.DIR_UI_CUSTOMITEM);
         }
-        // The old items go, and with them their subscriptions.
-        UpdateCustomsContents = null;
+        // The old items go; each drops its subscription as it is destroyed.
         DestroyChildren(_ui.CustomItemsGrid.transform);
         foreach (ulong index in Singleton<ChatMoudle>.Instance.CustomItems.Keys)
         {
