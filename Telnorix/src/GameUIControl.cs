@@ -181,8 +181,7 @@ public partial class GameUIControl : UIBase
         _ui._chatButton.gameObject.AddComponent<UIEventListener>().onClick = OpenChatPage;
 
         BubbleInfoText = ResourceLoadManager.Instance.GetResources("Prefabs_UI/ItemPrefabs/BubbleInfoText", true) as GameObject;
-        // These handlers are added with += on the shared GameModule; Uninitialize does not remove
-        // them.
+        // These handlers are added with += on the shared GameModule; Uninitialize removes them.
         Singleton<GameModule>.Instance.ShowActivePlayerCurrPos += ShowActivePlayerCurrentPos;
         Singleton<GameModule>.Instance.CloseActivePlayerCurrPos += CloseActivePlayerCurrentPos;
         Singleton<GameModule>.Instance.ShowActivePlayerTarPos += ShowActivePlayerTargetPos;
@@ -239,6 +238,10 @@ public partial class GameUIControl : UIBase
     {
         SignLandId = 0;
         InitFunctionName();
+        Singleton<GameModule>.Instance.ShowActivePlayerCurrPos -= ShowActivePlayerCurrentPos;
+        Singleton<GameModule>.Instance.CloseActivePlayerCurrPos -= CloseActivePlayerCurrentPos;
+        Singleton<GameModule>.Instance.ShowActivePlayerTarPos -= ShowActivePlayerTargetPos;
+        Singleton<GameModule>.Instance.CloseActivePlayerTarPos -= CloseActivePlayerTargetPos;
     }
 
     /// <summary>

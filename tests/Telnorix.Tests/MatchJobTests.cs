@@ -295,6 +295,9 @@ public class MatchJobTests : IDisposable
         TestClient.RunUntil(() => TestClient.IsOpen("HallUI"), 10f, "the hall");
         Assert.Equal("HallState", TestClient.CurrentState());
         Assert.False(TestClient.IsOpen("GameUI"));
+        // The closed screen no longer answers the arrow notices, so the next match's screen is
+        // the only one that does.
+        Assert.Null(Singleton<GameModule>.Instance.ShowActivePlayerCurrPos);
         Assert.Equal(Singleton<GameModule>.Instance.GameType, AnaSent<PlayerLeaveGame>().Single().game_type);
 
         TestClient.RunUntil(() => _match.BobGot<NotifyGameResult>().Count == 1, 10f, "the match played on to its last round");
